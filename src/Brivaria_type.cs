@@ -248,9 +248,9 @@ namespace priroza
             // Reading i + 1 at i = maxsize - 1 relies on the spare slot made in the constructor.
             for (i = index; i < maxsize; i++)
             {/* 要素数-1 まで コピーを繰り返す */
-				// An unused slot marks the end of the records, and i is left pointing at it for
-				// the reset below.
-				if( m_info[i].m_type_name == null ) break;
+				// An unused next slot marks the end of the records, and i is left pointing at the
+				// last record's old slot for the reset below.
+				if( m_info[i + 1].m_type_name == null ) break;
 
 				m_info[i].m_type_name = m_info[i + 1].m_type_name;
 

@@ -1,0 +1,12 @@
+#!/bin/bash
+# Starts the stand-in controller line (stubs/line.sh) in run/ with a few controllers of different
+# families, then the program under Mono in that folder (it opens "COM1" there), and stops the
+# line when the program closes.
+set -e
+top=$(cd "$(dirname "$0")/.." && pwd)
+run=$top/run
+dotnet build "$top/src" -o "$top/src/bin/run" -v q -nologo
+"$top/stubs/line.sh" start "$run" 1=SRS13A,0x00000001 2=SR93 3=SR23,0x40000000 4=SD16A 5=FP23 6=MDM57 "$@"
+trap '"$top/stubs/line.sh" stop "$run"' EXIT
+cd "$run"
+LD_PRELOAD=$run/bin/ttyshim.so MONO_IOMAP=all mono "$top/src/bin/run/Priroza.exe"
