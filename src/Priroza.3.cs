@@ -914,6 +914,7 @@ namespace priroza
 				new msg_func(sr80_CT_Click),
 				new msg_func(sr80_RANGE_Click),
 				new msg_func(sr80_SQPM_Click),
+				new msg_func(sr80_TYPE_Click),
 			};
             // 配置
             cnt = 0;

@@ -1387,8 +1387,8 @@ namespace priroza
             //選択位置を更新
             m_sel_index = inx;
 
-            Machine_Base(x_point, y_point);
-            Machine_infomation(inx);
+            Machine_Base(x_point, y_point, 0);
+            Machine_infomation(inx, 0);
             // This expects a node to be selected in the tree.
             this.footer_Disp(this.treeMachineView.SelectedNode.Index);
 

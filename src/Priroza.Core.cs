@@ -110,6 +110,7 @@ namespace priroza
 		public Priroza()
 		{
 			InitializeComponent();
+			main_start();
 		}
 		/// <summary>
 		/// コンボボックスに表を設定する。値 (winx) は SelectedValue、名前の無い行は入れない。

@@ -34,7 +34,7 @@ namespace priroza
 			this.splitContainer2.Name = "splitContainer2";
 			this.splitContainer2.Orientation = System.Windows.Forms.Orientation.Horizontal;
 			this.splitContainer2.Size = new System.Drawing.Size( 1040, 900 );
-			this.splitContainer2.SplitterDistance = 800;
+			this.splitContainer2.SplitterDistance = 760;
 			this.splitContainer2.TabIndex = 1;
 			this.splitContainer2.Panel1.AutoScroll = true;
 			// 

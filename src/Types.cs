@@ -222,4 +222,22 @@ namespace priroza
 		GET = 0,
 		SET = 1,
 	}
+
+	/// <summary>
+	/// ComExec の処理種別 (読込み・書込み)
+	/// </summary>
+	public enum COM_IOCTL
+	{
+		COM_READING_DATA = 0,
+		COM_WRITING_DATA = 1,
+	}
+
+	/// <summary>
+	/// ComExec の処理種別 (読込み・書込み)
+	/// </summary>
+	public static class c
+	{
+		public const short RD = 0;
+		public const short WR = 1;
+	}
 }

@@ -6,6 +6,8 @@ set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
 run=$top/run
 dotnet build "$top/src" -o "$top/src/bin/run" -v q -nologo
+# Mono cannot open the pseudo-terminal again once it was set to 7 data bits with parity: start with 8N1.
+[ -f "$top/src/bin/run/Priroza.ini" ] || printf '[Priroza]\nbyte=1\nparty=1\n' > "$top/src/bin/run/Priroza.ini"
 "$top/stubs/line.sh" start "$run" 1=SRS13A,0x00000001 2=SR93 3=SR23,0x40000000 4=SD16A 5=FP23 6=MDM57 "$@"
 trap '"$top/stubs/line.sh" stop "$run"' EXIT
 cd "$run"

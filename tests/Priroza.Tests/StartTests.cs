@@ -8,18 +8,19 @@ namespace priroza.Tests
 		[Fact]
 		public void MainWindowOpensWithPanelsAndTree()
 		{
-			Ui.Run( () => {
-				var main = new Priroza();
-				main.Show();
-				Application.DoEvents();
+			var main = App.Open();
+			try {
 				var split = Ui.Get<SplitContainer>( main, "splitContainer2" );
 				var tree = Ui.Get<TreeView>( main, "treeMachineView" );
-				Assert.True( main.Visible );
-				Assert.Same( main, split.Parent );
-				Assert.Same( main, tree.Parent );
-				Assert.True( split.Panel1.Width > 0 && split.Panel2.Height > 0 );
-				main.Close();
-			} );
+				Ui.Run( () => {
+					Assert.True( main.Visible );
+					Assert.Same( main, split.Parent );
+					Assert.Same( main, tree.Parent );
+					Assert.True( split.Panel1.Width > 0 && split.Panel2.Height > 0 );
+					Assert.Equal( App.Specs.Length, tree.Nodes[0].Nodes.Count );
+				} );
+			}
+			finally { App.Close( main ); }
 		}
 	}
 }

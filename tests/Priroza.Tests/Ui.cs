@@ -55,6 +55,67 @@ namespace priroza.Tests
 			Run( () => Application.DoEvents() );
 		}
 
+		/// <summary>
+		/// Calls open (which shows a modal dialog, as a click handler does) and, once that dialog is
+		/// up, act on it as a user would (set its controls, press a button).
+		/// </summary>
+		public static void Modal( Action open, params Action<Form>[] acts )
+		{
+			int n = 0;
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			timer.Tick += ( s, e ) => {
+				Form top = null;
+				foreach( Form f in Application.OpenForms ) if( f.Modal && f.Visible ) top = f;
+				if( top == null || n >= acts.Length ) return;
+				timer.Stop();
+				try { acts[n++]( top ); }
+				finally { if( n < acts.Length ) timer.Start(); }
+			};
+			Run( () => { timer.Start(); try { open(); } finally { timer.Stop(); timer.Dispose(); } } );
+		}
+
+		/// <summary>Like Modal, but acts on every modal form that comes up until open returns.</summary>
+		public static void ModalAll( Action open, Action<Form> act )
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			Form last = null;
+			timer.Tick += ( s, e ) => {
+				Form top = null;
+				foreach( Form f in Application.OpenForms ) if( f.Modal && f.Visible ) top = f;
+				if( top == null || top == last ) return;
+				last = top;
+				act( top );
+			};
+			Run( () => { timer.Start(); try { open(); } finally { timer.Stop(); timer.Dispose(); } } );
+		}
+
+		/// <summary>The control that a code-built dialog placed on the row captioned cap.</summary>
+		public static T Row<T>( Control form, string cap ) where T : Control
+		{
+			foreach( Control l in form.Controls )
+				if( l is Label && l.Text == cap )
+					foreach( Control c in form.Controls )
+						if( c is T && Math.Abs( c.Top - l.Top ) <= 6 && c != l ) return (T)c;
+			throw new Exception( "no row " + cap + " in " + form.Text );
+		}
+
+		/// <summary>Presses the button with this text.</summary>
+		public static void Press( Control form, string text )
+		{
+			foreach( Control c in form.Controls ) {
+				if( c is Button && c.Text == text && c.Enabled ) { ((Button)c).PerformClick(); return; }
+				if( c.HasChildren ) foreach( Control d in c.Controls ) if( d is Button && d.Text == text && d.Enabled ) { ((Button)d).PerformClick(); return; }
+			}
+			throw new Exception( "no button " + text + " in " + form.Text );
+		}
+
+		/// <summary>Calls a private method of the program's classes.</summary>
+		public static object Call( object o, string name, params object[] args )
+		{
+			var m = o.GetType().GetMethod( name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic );
+			return m.Invoke( o, args );
+		}
+
 		/// <summary>Reads a private field of the program's classes.</summary>
 		public static T Get<T>( object o, string name )
 		{

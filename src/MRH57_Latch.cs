@@ -1,0 +1,13 @@
+namespace priroza
+{
+	/// <summary>
+	/// MRH57 latch release. The first-commit MR33_Latch is this dialog (its designer names it
+	/// "MRH57_Latch" and reads MRH57_Latch's resources), so this name only opens that form.
+	/// </summary>
+	public class MRH57_Latch : MR33_Latch
+	{
+		public MRH57_Latch( Priroza fm ) : base( fm )
+		{
+		}
+	}
+}

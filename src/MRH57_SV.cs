@@ -1,0 +1,33 @@
+using System;
+
+namespace priroza
+{
+	/// <summary>
+	/// MRH57 fixed SVs: SV1..SV9 at 768..776, inside the SV limits 778/779. MRH57 selects nine SV
+	/// numbers (MRH57_Controller.cs:768, SV No. 384); the MRH57 code names no SV registers, so this
+	/// follows SR23 (SR23_Default.cs w_fix: the SV bank from 768 with the SV No. at 384) as
+	/// SR90_SV/SRS10A_SV do, with their limits.
+	/// </summary>
+	public class MRH57_SV : RegListForm
+	{
+		public MRH57_SV( Priroza fm )
+			: base( fm, Properties.Resources.MSG_SV_SET )
+		{
+		}
+
+		/// <summary>
+		/// The SV rows take the limits read first, so they are added here, before the rows are read
+		/// and shown (the Load of RegListForm reads, then builds the rows).
+		/// </summary>
+		public override void Reading()
+		{
+			short[] lim = new short[2];
+
+			if( Read_data( 778, ref lim[0], 1, true, false, false, 1 ) != 0 ) return;
+			for( int i = 0; i < 9; i++ ) {
+				num( 768 + i, "SV" + (i + 1), lim[0], lim[1], 99 );
+			}
+			base.Reading();
+		}
+	}
+}

@@ -1,0 +1,26 @@
+namespace priroza
+{
+	/// <summary>
+	/// SRM10 SV setting: SV1..SV4 at 768..771 (the SV bank SR23_Default.cs w_fix clears), kept inside
+	/// the SV limits 778/779. Four, as SRM10_OutPut.cs keeps four output sets chosen by the SV No. at
+	/// 384 (0x180), which the SVN button sets; read and written as SR23_SV does.
+	/// </summary>
+	public class SRM10_SV : SR23_Param
+	{
+		public SRM10_SV( Priroza fm ) : base( fm, Properties.Resources.MSG_SV_SET )
+		{
+		}
+
+		protected override uint more_rows()
+		{
+			short[] lim = new short[2];
+			uint ret = Read_data( 778, ref lim[0], 1, true );
+
+			if( ret != 0 ) return ret;
+			for( int n = 0; n < 4; n++ ) {
+				num( "SV" + (n + 1), 768 + n, lim[0], lim[1], 99 );
+			}
+			return 0;
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace priroza.Tests
+{
+	/// <summary>Each family's button row: every button opens its dialog, which reads the controller.</summary>
+	public class FamilyTests
+	{
+		/// <summary>
+		/// Selects the controller at index inx (App.Specs order), presses every button of its row
+		/// and closes each dialog that comes up; returns the dialogs' class names in button order.
+		/// </summary>
+		public static List<string> PressAll( Priroza main, int inx )
+		{
+			App.Select( main, inx );
+			var split = Ui.Get<SplitContainer>( main, "splitContainer2" );
+			var buttons = Ui.Run( () => split.Panel2.Controls.OfType<Button>().Where( b => b.Text != "Default set" ).ToArray() );
+			var opened = new List<string>();
+			foreach( var b in buttons ) {
+				Ui.ModalAll( () => b.PerformClick(), f => { opened.Add( b.Text + ":" + f.GetType().Name ); f.Close(); } );
+			}
+			return opened;
+		}
+
+		[Theory]
+		[InlineData( 0, "SRS10A" )] [InlineData( 1, "SR90" )] [InlineData( 2, "SR23" )] [InlineData( 3, "SD16A" )]
+		[InlineData( 4, "FP23" )] [InlineData( 5, "MDM57" )] [InlineData( 6, "SR80" )] [InlineData( 7, "SRM10" )]
+		[InlineData( 8, "MR13" )] [InlineData( 9, "MR33" )] [InlineData( 10, "MRM57" )] [InlineData( 11, "MRH57" )]
+		[InlineData( 12, "SD24" )] [InlineData( 13, "FP30" )] [InlineData( 14, "FP93" )] [InlineData( 15, "SRP30" )]
+		public void EveryButtonOpensADialog( int inx, string family )
+		{
+			var main = App.Open();
+			try {
+				var opened = PressAll( main, inx );
+				Assert.True( opened.Count > 0, family );
+				Assert.DoesNotContain( opened, o => o.EndsWith( "MessageBoxForm" ) );
+			}
+			finally { App.Close( main ); }
+		}
+	}
+}
