@@ -91,7 +91,7 @@ namespace priroza
 		int csv_cnt = 0;
 		bool csv_w_flg = false;
 		bool csv_wing = false;
-		string csv_wtime;
+		string csv_wtime = DateTime.Now.ToString();     // 記録待ちの起点 (csv_file_open が設定し直す)
 		int m_csv_inx = 0;
 		int m_csv_srate = 0;
 		int m_csv_wcnt = 0;

@@ -46,6 +46,7 @@ namespace priroza
 			// timer_Graph
 			// 
 			this.timer_Graph.Interval = 1000;
+			this.timer_Graph.Tick += new System.EventHandler( this.timer_Graph_Tick );
 			// 
 			// Priroza
 			// 

@@ -372,6 +372,9 @@ namespace priroza
 
 			m_machine_type.m_info[inx].m_moni_flg = !m_machine_type[inx].m_moni_flg;
 			m_machine_type.m_info[inx].err_flg = 0;
+			if( m_machine_type[inx].m_moni_flg ) {
+				start_graph_write();
+			}
 			graph_btn[d_inx].BackColor = m_machine_type[inx].m_moni_flg ? System.Drawing.Color.LightGreen : System.Drawing.SystemColors.Control;
 		}
 

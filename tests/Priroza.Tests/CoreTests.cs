@@ -130,6 +130,11 @@ namespace priroza.Tests
 				var vol = Ui.Get<Label[,]>( main, "vol_lbl" );
 				for( int i = 0;i < 50 && Ui.Run( () => vol[0, 0].Text ) != "777";i++ ) Ui.Pump( 100 );
 				Assert.Equal( "777", Ui.Run( () => vol[0, 0].Text ) );
+				// the graph timer samples the monitored PV into the graph arrays
+				for( int i = 0;i < 30 && main.m_machine_type[0].m_graph_cnt < 2;i++ ) Ui.Pump( 100 );
+				int n = main.m_machine_type[0].m_graph_cnt;
+				Assert.True( n >= 2 );
+				Assert.Equal( 777, main.m_machine_type[0].m_graph_pv[n - 1] );
 			}
 			finally { App.Close( main ); }
 		}

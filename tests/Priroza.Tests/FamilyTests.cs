@@ -40,5 +40,42 @@ namespace priroza.Tests
 			}
 			finally { App.Close( main ); }
 		}
+
+		/// <summary>A value typed into one dialog of each family reaches the controller's register.</summary>
+		[Theory]
+		[InlineData( 0, "FIX", "SV1", 768 )] [InlineData( 1, "SV", "SV", 768 )] [InlineData( 2, "SV", "SV1", 768 )]
+		[InlineData( 3, "MISC", "Reg 1793", 1793 )] [InlineData( 5, "EV1", "EV1 Level", 1281 )] [InlineData( 6, "SV", "SV1", 768 )]
+		[InlineData( 7, "SV", "SV1", 768 )] [InlineData( 8, "MISC", "SV_L", 778 )] [InlineData( 10, "CASCADE", "CAS Sc_L", 809 )]
+		[InlineData( 11, "FIX", "SV1", 768 )] [InlineData( 12, "MISC", "Reg 1793", 1793 )] [InlineData( 13, "EXEC", "PLREP", 0x0805 )]
+		[InlineData( 14, "MISC", "SV_L", 778 )]
+		public void ChangedValueReachesTheController( int inx, string button, string row, short adr )
+		{
+			var main = App.Open();
+			try {
+				App.Select( main, inx );
+				var split = Ui.Get<SplitContainer>( main, "splitContainer2" );
+				var btn = Ui.Run( () => split.Panel2.Controls.OfType<Button>().First( b => b.Text == button ) );
+				Ui.Modal( () => btn.PerformClick(), f => {
+					Ui.Row<TextBox>( f, row ).Text = "7";
+					Ui.Press( f, "OK" );
+				} );
+				Assert.Equal( 7, App.Reg( main, (short)(inx + 1), adr ) );
+			}
+			finally { App.Close( main ); }
+		}
+
+		/// <summary>Default set writes the family's default values (SR23: 1 to 390, the first event's mode).</summary>
+		[Fact]
+		public void DefaultSetWritesTheFamilyDefaults()
+		{
+			var main = App.Open();
+			try {
+				App.Select( main, 2 );
+				Ui.Run( () => Ui.Call( main, "default_set", "SR23" ) );
+				Assert.Equal( 1, App.Reg( main, 3, 390 ) );
+				Assert.Equal( 1, App.Reg( main, 3, 1280 ) & 0xff );
+			}
+			finally { App.Close( main ); }
+		}
 	}
 }
