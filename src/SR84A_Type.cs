@@ -380,7 +380,7 @@ namespace priroza
             }
             parent_form.make_cmb(ref cmb, item);
             // Bits 27-28 give 0-3, which matches the values of all four entries.
-            cmb.SelectedValue = (int)(((op & 0x18000000) >> 27) & 0x3);
+            cmb.SelectedValue = (short)(((op & 0x18000000) >> 27) & 0x3);
         }
 //モデル設定
         public void make_out2_cmb(ref ComboBox cmb)
@@ -418,7 +418,7 @@ namespace priroza
                 n++;
             }
             parent_form.make_cmb(ref cmb, item);
-            cmb.SelectedValue = ((op >> 24) & 0x7);
+            cmb.SelectedValue = (short)((op >> 24) & 0x7);
         }
 //EV2,検出範囲解除
         public void make_ev_cmb(ref ComboBox cmb)
@@ -540,7 +540,7 @@ namespace priroza
                 n++;
             }
             parent_form.make_cmb(ref cmb, item);
-            cmb.SelectedValue = ev_op;
+            cmb.SelectedValue = (short)ev_op;
         }
    //リニア出力
         public void make_ana_cmb(ref ComboBox cmb)
@@ -616,7 +616,7 @@ namespace priroza
                 n++;
             }
             parent_form.make_cmb(ref cmb, item);
-            cmb.SelectedValue = ((op >> 12) & 0x3);
+            cmb.SelectedValue = (short)((op >> 12) & 0x3);
         }
         /// <summary>
         /// Updates the text of row no-1 for combo no and writes that combo's field into op. For no

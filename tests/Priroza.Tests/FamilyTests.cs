@@ -30,6 +30,7 @@ namespace priroza.Tests
 		[InlineData( 4, "FP23" )] [InlineData( 5, "MDM57" )] [InlineData( 6, "SR80" )] [InlineData( 7, "SRM10" )]
 		[InlineData( 8, "MR13" )] [InlineData( 9, "MR33" )] [InlineData( 10, "MRM57" )] [InlineData( 11, "MRH57" )]
 		[InlineData( 12, "SD24" )] [InlineData( 13, "FP30" )] [InlineData( 14, "FP93" )] [InlineData( 15, "SRP30" )]
+		[InlineData( 16, "SR80A" )]
 		public void EveryButtonOpensADialog( int inx, string family )
 		{
 			var main = App.Open();
@@ -37,6 +38,7 @@ namespace priroza.Tests
 				var opened = PressAll( main, inx );
 				Assert.True( opened.Count > 0, family );
 				Assert.DoesNotContain( opened, o => o.EndsWith( "MessageBoxForm" ) );
+				if( family == "SR80A" ) Assert.Contains( "TYPE:SR84A_Type", opened );
 			}
 			finally { App.Close( main ); }
 		}
@@ -44,7 +46,7 @@ namespace priroza.Tests
 		/// <summary>A value typed into one dialog of each family reaches the controller's register.</summary>
 		[Theory]
 		[InlineData( 0, "FIX", "SV1", 768 )] [InlineData( 1, "SV", "SV", 768 )] [InlineData( 2, "SV", "SV1", 768 )]
-		[InlineData( 3, "MISC", "Reg 1793", 1793 )] [InlineData( 5, "EV1", "EV1 Level", 1281 )] [InlineData( 6, "SV", "SV1", 768 )]
+		[InlineData( 3, "MISC", "Reg 1793", 1793 )] [InlineData( 4, "MISC", "SV_L", 778 )] [InlineData( 5, "EV1", "EV1 Level", 1281 )] [InlineData( 6, "SV", "SV1", 768 )]
 		[InlineData( 7, "SV", "SV1", 768 )] [InlineData( 8, "MISC", "SV_L", 778 )] [InlineData( 10, "CASCADE", "CAS Sc_L", 809 )]
 		[InlineData( 11, "FIX", "SV1", 768 )] [InlineData( 12, "MISC", "Reg 1793", 1793 )] [InlineData( 13, "EXEC", "PLREP", 0x0805 )]
 		[InlineData( 14, "MISC", "SV_L", 778 )]
