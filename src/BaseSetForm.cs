@@ -165,6 +165,39 @@ namespace priroza
 		}
 
 		/// <summary>
+		/// イベントのモード md の動作値の範囲 (SR23_Form・FP33_Form)。動作値を持たないモードは false。
+		/// </summary>
+		public virtual bool lvl_range( short md, out int min, out int max )
+		{
+			min = max = 0;
+			return false;
+		}
+
+		/// <summary>
+		/// 動作値をモード md の範囲に収める
+		/// </summary>
+		public void txt_evlvl_check( short md, ref int val )
+		{
+			int min, max;
+
+			if( lvl_range( md, out min, out max ) ) {
+				parent_form.vol_check( ref val, min, max );
+			}
+		}
+
+		/// <summary>
+		/// 表 tbl の選択行を足して値 val を選ぶ
+		/// </summary>
+		protected ComboBox add_sel( string caption, int val, params struct_cmbbox[] tbl )
+		{
+			ComboBox cmb = add_cmb( caption );
+
+			parent_form.make_cmb( ref cmb, tbl );
+			cmb_set( cmb, val );
+			return cmb;
+		}
+
+		/// <summary>
 		/// 表の値 (winx) を選ぶ。表に無い値のときは先頭を選ぶ。
 		/// </summary>
 		protected void cmb_set( ComboBox cmb, int val )

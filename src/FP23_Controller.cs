@@ -77,15 +77,6 @@ namespace priroza
 			}
 		}
 
-		private ComboBox add_sel( string caption, int val, params struct_cmbbox[] tbl )
-		{
-			ComboBox cmb = add_cmb( caption );
-
-			parent_form.make_cmb( ref cmb, tbl );
-			cmb_set( cmb, val );
-			return cmb;
-		}
-
 		private void FP23_Controller_Load( object sender, EventArgs e )
 		{
 			bool prog_run;

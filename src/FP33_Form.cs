@@ -141,7 +141,7 @@ namespace priroza
 		/// Level range of mode md; false for a mode without a level. Hd/Ld and the SRP30 modes
 		/// LD..HD, od/id 0..HD, HA/LA the PV scale.
 		/// </summary>
-		private bool lvl_range( short md, out int min, out int max )
+		public override bool lvl_range( short md, out int min, out int max )
 		{
 			min = LD;
 			max = HD;
@@ -170,18 +170,6 @@ namespace priroza
 				return HD;
 			}
 			return (short)((md == 2 || md == 6) ? min : max);
-		}
-
-		/// <summary>
-		/// Clamps a level to the range of mode md
-		/// </summary>
-		public void txt_evlvl_check( short md, ref int val )
-		{
-			int min, max;
-
-			if( lvl_range( md, out min, out max ) ) {
-				parent_form.vol_check( ref val, min, max );
-			}
 		}
 
 		/// <summary>

@@ -12,13 +12,9 @@ namespace priroza
 		public MDM57_Event( Priroza fm, int n )
 			: base( fm, "EV" + (n + 1) + " " + Properties.Resources.MSG_EV_SET )
 		{
-			int adr = 1280 + 8 * n;
+			string ev = "EV" + (n + 1);
 
-			cmb( adr, "EV" + (n + 1) + " Mode", c => parent_form.make_MRH57ev_cmb( ref c ) );
-			num( adr + 1, "EV" + (n + 1) + " Level", short.MinValue, short.MaxValue, 99 );
-			num( adr + 2, "Differential", 1, 9999, 99 );
-			cmb( adr + 3, "Delay count", "OFF", "1", "2", "3" );
-			num( adr + 4, "Delay time", 0, 9999 );
+			ev_rows( n, new[] { ev + " Mode", ev + " Level", "Differential", "Delay count", "Delay time" }, c => fm.make_MRH57ev_cmb( ref c ), short.MinValue, short.MaxValue, list( "OFF", "1", "2", "3" ) );
 		}
 	}
 }

@@ -1,5 +1,3 @@
-using System;
-
 namespace priroza
 {
 	/// <summary>
@@ -15,19 +13,9 @@ namespace priroza
 		{
 		}
 
-		/// <summary>
-		/// The SV rows take the limits read first, so they are added here, before the rows are read
-		/// and shown (the Load of RegListForm reads, then builds the rows).
-		/// </summary>
-		public override void Reading()
+		protected override uint more_rows()
 		{
-			short[] lim = new short[2];
-
-			if( Read_data( 778, ref lim[0], 1, true, false, false, 1 ) != 0 ) return;
-			for( int i = 0; i < 9; i++ ) {
-				num( 768 + i, "SV" + (i + 1), lim[0], lim[1], 99 );
-			}
-			base.Reading();
+			return sv_rows( 9 );
 		}
 	}
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace priroza
@@ -7,74 +6,24 @@ namespace priroza
     public partial class Priroza : Form
     {
         /// <summary>
-        /// FP93 button row, in the form of SR23_Button. It opens the FP93 dialogs the code holds:
+        /// FP93 button row, in the form of SR23_Button (built by button_row, Priroza.MR33.cs). It opens the FP93 dialogs the code holds:
         /// FP93_Event (EV1, EV2), FP93_DIDO (DO, DI) and FP93_Misc.
         /// </summary>
         public void FP93_Button(int x, int y)
         {
-            int x0 = x; int y0 = y;
-
-            UInt32 op_flg = m_machine_type[m_sel_index].m_op_flg;
-
-            short i; short j = 0;
-
-            for (i = 0; i < fp93_btn_info.Length; i++)
-            {
-                if (fp93_btn_info[i].op_inf == 0 || (fp93_btn_info[i].op_inf & op_flg) != 0) { j++; }
-            }
-
-            fp93_button = new Button[j];
-
-            // Indexed by the table position i: same order as fp93_btn_info.
+            // Indexed by the table position: same order as fp93_btn_info.
             msg_func[] botton_msg = new msg_func[] { new msg_func(fp93_EV1_Click), new msg_func(fp93_EV2_Click), new msg_func(fp93_DO_Click),
                                                      new msg_func(fp93_MISC_Click), new msg_func(fp93_DI_Click)
                                                    };
 
-            for (i = 0, j = 0; i < fp93_btn_info.Length; i++)
-            {
-                if (fp93_btn_info[i].op_inf == 0 || (fp93_btn_info[i].op_inf & op_flg) != 0)
-                {
-                    fp93_button[j] = new Button();
-
-                    fp93_button[j].Location = new Point(x, y);
-
-                    fp93_button[j].Size = new Size(GROUP_SIZE, 23);
-
-                    fp93_button[j].Text = fp93_btn_info[i].md_str;
-
-                    fp93_button[j].Font = new Font("MS UI Gothic", int.Parse(Properties.Resources.BTN_FONT_SIZE));
-
-                    fp93_button[j].TextAlign = ContentAlignment.MiddleCenter;
-
-                    splitContainer2.Panel2.Controls.Add(fp93_button[j]);
-
-                    if ((m_acc_lock & 1) == 1) { fp93_button[j].Enabled = false; }
-
-                    fp93_button[j].Click += botton_msg[i].Invoke;
-
-                    x += 101;
-
-                    if (x > 1010) { x = x0; y = y0 + 28; }
-
-                    j++;
-                }
-            }
+            fp93_button = button_row(fp93_btn_info, botton_msg, x, y);
         }
 
-        private void fp93_EV1_Click(object sender, EventArgs e)
-        {
-            using (FP93_Event form = new FP93_Event(this, 0, 1)) { try { form.ShowDialog(); Para_Rang_Label(""); } catch { } }
-        }
+        private void fp93_EV1_Click(object sender, EventArgs e) { show_dlg(new FP93_Event(this, 0, 1)); }
 
-        private void fp93_EV2_Click(object sender, EventArgs e)
-        {
-            using (FP93_Event form = new FP93_Event(this, 1, 1)) { try { form.ShowDialog(); Para_Rang_Label(""); } catch { } }
-        }
+        private void fp93_EV2_Click(object sender, EventArgs e) { show_dlg(new FP93_Event(this, 1, 1)); }
 
-        private void fp93_MISC_Click(object sender, EventArgs e)
-        {
-            using (FP93_Misc form = new FP93_Misc(this)) { try { form.ShowDialog(); Para_Rang_Label(""); } catch { } }
-        }
+        private void fp93_MISC_Click(object sender, EventArgs e) { show_dlg(new FP93_Misc(this)); }
 
         /// <summary>
         /// DO1 to DO4: the heads of the eight-register DO blocks 1304, 1312, 1320, 1328. FP93_DIDO
@@ -115,10 +64,7 @@ namespace priroza
             fp93_dido(info);
         }
 
-        private void fp93_dido(dido_info info)
-        {
-            using (FP93_DIDO form = new FP93_DIDO(this, info)) { try { form.ShowDialog(); Para_Rang_Label(""); } catch { } }
-        }
+        private void fp93_dido(dido_info info) { show_dlg(new FP93_DIDO(this, info)); }
 
         /// <summary>
         /// FP93 DI function list (FP93_DIDO, one call a row; di_inx does not change the list, as in

@@ -36,7 +36,7 @@ namespace priroza
         private void mr33_ANA_Click(object sender, EventArgs e) { show_dlg(new MR33_AnalogOut(this)); }
 
         /// <summary>
-        /// The buttons of one row (MR33_Button, MRM57_Button), as SR23_Button places them: one for
+        /// The buttons of one row (MR33_Button, MRM57_Button, FP93_Button, FP30_Button), as SR23_Button places them: one for
         /// each entry whose op_inf is 0 or shares a bit with the selected controller's options,
         /// with the handler at the entry's position, GROUP_SIZE wide, 101 apart, wrapping past x
         /// 1010, disabled under the access lock (bit 0 of m_acc_lock).

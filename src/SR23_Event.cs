@@ -115,19 +115,6 @@ namespace priroza
             }
         }
 
-        private static T put<T>(Control parent, T c, int x, int y, params string[] items) where T : Control
-        {
-            c.Location = new Point(x, y);
-            if (!(c is Label)) c.Width = 100;
-            if (items.Length > 0)
-            {
-                ((ComboBox)(Control)c).DropDownStyle = ComboBoxStyle.DropDownList;
-                ((ComboBox)(Control)c).Items.AddRange(items);
-            }
-            parent.Controls.Add(c);
-            return c;
-        }
-
         private void SR23_Event_Load(object sender, EventArgs e)
         {
             int n = names.Length;
@@ -170,24 +157,7 @@ namespace priroza
 
                 c_ch[i].SelectedIndexChanged += delegate { ev_ch[k] = (short)c_ch[k].SelectedIndex; event_mask(k, grp[k]); };
                 c_md[i].SelectionChangeCommitted += delegate { md_change(k); };
-                t_lvl[i].Enter += delegate { txt_evlvl_hint(names[k], ev_md[k], c_md[k].Text); };
-                t_lvl[i].Leave += delegate
-                {
-                    int v = parent_form.vol_change(t_lvl[k].Text, 99);
-                    txt_evlvl_check(ev_md[k], ref v);
-                    t_lvl[k].Text = parent_form.text_32bit_change(v, 99);
-                    parent_form.Para_Rang_Label("");
-                };
-                t_df[i].Enter += delegate { parent_form.Para_Rang_Label(names[k] + "_d (1 - 9999 Unit)"); };
-                t_df[i].Leave += delegate
-                {
-                    int v = parent_form.vol_change(t_df[k].Text, 99);
-                    parent_form.vol_check(ref v, 1, 9999);
-                    t_df[k].Text = parent_form.text_change((short)v, 99);
-                    parent_form.Para_Rang_Label("");
-                };
-                c_dl[i].Enter += delegate { parent_form.Para_Rang_Label(names[k] + "_dL (Off, 1 - 9999 Sec)"); };
-                c_dl[i].Leave += delegate { ev_dely[k] = cmb_Leave(ref c_dl[k], 0, 9999); parent_form.Para_Rang_Label(""); };
+                ev_boxes(i, names[i], c_md[i], t_lvl[i], t_df[i], c_dl[i]);
                 event_mask(i, grp[i]);
                 // as in SR23_DO2, these come after the mask
                 if (ev_exe) c_md[i].Enabled = t_lvl[i].Enabled = false;

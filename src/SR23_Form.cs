@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace priroza
@@ -80,7 +81,7 @@ namespace priroza
 		/// モード md の動作値の範囲。動作値を持たないモードは false。
 		/// 偏差 ±25000 (SR23_Default の EV1/EV2 初期値)、od/id は 0～25000、絶対値はPVスケール。
 		/// </summary>
-		public bool lvl_range( short md, out int min, out int max )
+		public override bool lvl_range( short md, out int min, out int max )
 		{
 			min = 0;
 			max = 0;
@@ -122,18 +123,6 @@ namespace priroza
 		public int lvl_fp_data_get( short md, ref short dp )
 		{
 			return lvl_data_get( md, ref dp );
-		}
-
-		/// <summary>
-		/// 動作値をモード md の範囲に収める
-		/// </summary>
-		public void txt_evlvl_check( short md, ref int val )
-		{
-			int min, max;
-
-			if( lvl_range( md, out min, out max ) ) {
-				parent_form.vol_check( ref val, min, max );
-			}
 		}
 
 		/// <summary>
@@ -186,6 +175,44 @@ namespace priroza
 		public short cmb_Leave( ref ComboBox cmb, short min, short max, short dp = 0 )
 		{
 			return parent_form.cmb_Leave( ref cmb, min, max, dp );
+		}
+
+		/// <summary>
+		/// c を parent の (x, y) に置く (Label 以外は幅 100)。items があれば選択だけの一覧にする。
+		/// </summary>
+		protected static T put<T>( Control parent, T c, int x, int y, params string[] items ) where T : Control
+		{
+			c.Location = new Point( x, y );
+			if( !( c is Label ) ) c.Width = 100;
+			if( items.Length > 0 ) {
+				( (ComboBox)(Control)c ).DropDownStyle = ComboBoxStyle.DropDownList;
+				( (ComboBox)(Control)c ).Items.AddRange( items );
+			}
+			parent.Controls.Add( c );
+			return c;
+		}
+
+		/// <summary>
+		/// イベント k の動作値・動作すきま・遅延時間の欄: Enter で範囲を出し、Leave で収める (SR23_Event・FP23_Event)
+		/// </summary>
+		protected void ev_boxes( int k, string name, ComboBox md, TextBox lvl, TextBox df, ComboBox dl )
+		{
+			lvl.Enter += delegate { txt_evlvl_hint( name, ev_md[k], md.Text ); };
+			lvl.Leave += delegate {
+				int v = parent_form.vol_change( lvl.Text, 99 );
+				txt_evlvl_check( ev_md[k], ref v );
+				lvl.Text = parent_form.text_32bit_change( v, 99 );
+				parent_form.Para_Rang_Label( "" );
+			};
+			df.Enter += delegate { parent_form.Para_Rang_Label( name + "_d (1 - 9999 Unit)" ); };
+			df.Leave += delegate {
+				int v = parent_form.vol_change( df.Text, 99 );
+				parent_form.vol_check( ref v, 1, 9999 );
+				df.Text = parent_form.text_change( (short)v, 99 );
+				parent_form.Para_Rang_Label( "" );
+			};
+			dl.Enter += delegate { parent_form.Para_Rang_Label( name + "_dL (Off, 1 - 9999 Sec)" ); };
+			dl.Leave += delegate { ev_dely[k] = cmb_Leave( ref dl, 0, 9999 ); parent_form.Para_Rang_Label( "" ); };
 		}
 	}
 }

@@ -14,17 +14,8 @@ namespace priroza
 
         protected override uint more_rows()
         {
-            short[] lim = new short[2];
-            uint ret = Read_data(778, ref lim[0], 1, true);
-
-            if (ret != 0) return ret;
             // make_sr23svno_cmb already keeps REM to the REM options (bits 18..20).
-            sel(Properties.Resources.MSG_SV_NO, 384, cmb => parent_form.make_sr23svno_cmb(ref cmb, true));
-            for (int n = 0; n < 10; n++)
-            {
-                num("SV" + (n + 1), 768 + n, lim[0], lim[1], 99);
-            }
-            return 0;
+            return sv_rows(10, () => sel(Properties.Resources.MSG_SV_NO, 384, cmb => parent_form.make_sr23svno_cmb(ref cmb, true)));
         }
     }
 }

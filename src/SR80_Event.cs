@@ -9,16 +9,11 @@ namespace priroza
 	public class SR80_Event : RegListForm
 	{
 		public SR80_Event( Priroza fm, int n )
-			: base( fm, n == 0 ? Properties.Resources.MSG_EV1_SET : n == 1 ? Properties.Resources.MSG_EV2_SET : Properties.Resources.MSG_EV3_SET )
+			: base( fm, ev_title( n ) )
 		{
-			int adr = 1280 + 8 * n;
 			bool a = fm.m_machine_type[fm.m_sel_index].m_type_name.EndsWith( "A" );
 
-			cmb( adr, "Mode", c => { if( a ) parent_form.make_SR80Aev_cmb( ref c ); else parent_form.make_SR80ev_cmb( ref c ); } );
-			num( adr + 1, "E_L", -25000, 25000, 99 );
-			num( adr + 2, "E_d", 1, 9999, 99 );
-			cmb( adr + 3, "E_W", c => parent_form.make_SR80evwait_cmb( ref c ) );
-			num( adr + 4, "E_dL (Sec)", 0, 9999 );
+			ev_rows( n, new[] { "Mode", "E_L", "E_d", "E_W", "E_dL (Sec)" }, c => { if( a ) fm.make_SR80Aev_cmb( ref c ); else fm.make_SR80ev_cmb( ref c ); }, -25000, 25000, c => fm.make_SR80evwait_cmb( ref c ) );
 		}
 	}
 }

@@ -14,13 +14,7 @@ namespace priroza
 
 		protected override uint more_rows()
 		{
-			short[] lim = new short[2];
-			uint ret = Read_data( 778, ref lim[0], 1, true );
-
-			if( ret != 0 ) return ret;
-			num( "SV1", 768, lim[0], lim[1], 99 );
-			num( "SV2", 769, lim[0], lim[1], 99 );
-			return 0;
+			return sv_rows( 2 );
 		}
 	}
 }

@@ -13,14 +13,7 @@ namespace priroza
 
 		protected override uint more_rows()
 		{
-			short[] lim = new short[2];
-			uint ret = Read_data( 778, ref lim[0], 1, true );
-
-			if( ret != 0 ) return ret;
-			for( int n = 0; n < 4; n++ ) {
-				num( "SV" + (n + 1), 768 + n, lim[0], lim[1], 99 );
-			}
-			return 0;
+			return sv_rows( 4 );
 		}
 	}
 }

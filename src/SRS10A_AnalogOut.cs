@@ -1,85 +1,14 @@
-using System;
-using System.Windows.Forms;
-
 namespace priroza
 {
 	/// <summary>
-	/// SRS10A analog output: Ao_M, Ao_L, Ao_H at 1440..1442 (SR23_Default.cs w_ana and
-	/// MR33_AnalogOut use the same three registers), the source from make_srs10aana_cmb. Rule 1:
+	/// SRS10A analog output: make_srs10aana_cmb (0 PV, 1 SV, 2 OUT1, 3 OUT2). Rule 1:
 	/// MR33_AnalogOut (which loads through SRS10A_AnalogOut_Load) is not this dialog: it lists the
-	/// three MR33 units PV1..OUT3 and reads their scales behind the 2457 switch. The PV/SV sources
-	/// span the PV scale at 1800/1801 (the range block SD16A_Range.cs reads for SRS models); the
-	/// OUT sources span 0.0 - 100.0 %, as in MR33_AnalogOut.
+	/// three MR33 units PV1..OUT3 and reads their scales behind the 2457 switch.
 	/// </summary>
-	public class SRS10A_AnalogOut : BaseSetForm
+	public class SRS10A_AnalogOut : AnalogOutForm
 	{
-		private short[] ao = new short[3];          // Ao_M, Ao_L, Ao_H
-		private short[] sc = new short[2];          // Sc_L, Sc_H
-		private ComboBox cmb_aom;
-		private TextBox[] txt = new TextBox[2];     // Ao_L, Ao_H
-
-		public SRS10A_AnalogOut( Priroza fm ) : base( fm )
+		public SRS10A_AnalogOut( Priroza fm ) : base( fm, c => fm.make_srs10aana_cmb( ref c ) )
 		{
-			this.Text = Properties.Resources.MSG_ANA_SET;
-			this.Load += new EventHandler( SRS10A_AnalogOut_Load );
-		}
-
-		public override void Reading()
-		{
-			if( Read_data( 1440, ref ao[0], 2, true, false, false, 1 ) != 0 ) return;
-			Read_data( 1800, ref sc[0], 1, true, false, false, 1 );
-		}
-
-		public override void Writing()
-		{
-			for( int i = 0; i < ao.Length; i++ ) {
-				if( Write_data( (short)(1440 + i), ao[i], true, false, false, 1 ) != 0 ) return;
-			}
-		}
-
-		// make_srs10aana_cmb: 0 PV, 1 SV, 2 OUT1, 3 OUT2
-		private bool out_src { get { return cmb_get( cmb_aom ) >= 2; } }
-		private short ao_dp { get { return (short)(out_src ? 1 : 99); } }
-		private int[] ao_lim { get { return out_src ? new int[] { 0, 1000 } : new int[] { sc[0], sc[1] }; } }
-
-		private void SRS10A_AnalogOut_Load( object sender, EventArgs e )
-		{
-			ComExec( 0, true );
-			cmb_aom = add_cmb( "Ao_M" );
-			parent_form.make_srs10aana_cmb( ref cmb_aom );
-			cmb_set( cmb_aom, ao[0] );
-			for( int i = 0; i < txt.Length; i++ ) {
-				string cap = i == 0 ? "Ao_L" : "Ao_H";
-				TextBox t = txt[i] = add_row( cap, new TextBox() );
-
-				t.Text = parent_form.text_change( ao[i + 1], ao_dp );
-				// The span and decimal point follow the source selected now
-				t.Enter += delegate {
-					parent_form.Para_Rang_Label( cap + " (" + parent_form.text_change( (short)ao_lim[0], ao_dp ) + " - " + parent_form.text_change( (short)ao_lim[1], ao_dp ) + ")" );
-				};
-				t.Leave += delegate {
-					int vol = parent_form.vol_change( t.Text, ao_dp );
-					parent_form.vol_check( ref vol, ao_lim[0], ao_lim[1] );
-					t.Text = parent_form.text_change( (short)vol, ao_dp );
-					parent_form.Para_Rang_Label( "" );
-				};
-			}
-			// A new source starts from its full span
-			cmb_aom.SelectionChangeCommitted += delegate {
-				for( int i = 0; i < txt.Length; i++ ) {
-					txt[i].Text = parent_form.text_change( (short)ao_lim[i], ao_dp );
-				}
-			};
-			add_ok_cancel( btn_ok_Click );
-		}
-
-		private void btn_ok_Click( object sender, EventArgs e )
-		{
-			ao[0] = cmb_get( cmb_aom );
-			for( int i = 0; i < txt.Length; i++ ) {
-				ao[i + 1] = (short)parent_form.vol_change( txt[i].Text, ao_dp );
-			}
-			ComExec( 1, true );
 		}
 	}
 }

@@ -94,15 +94,6 @@ namespace priroza
 			}
 		}
 
-		private ComboBox add_sel( string caption, int val, params struct_cmbbox[] tbl )
-		{
-			ComboBox cmb = add_cmb( caption );
-
-			parent_form.make_cmb( ref cmb, tbl );
-			cmb_set( cmb, val );
-			return cmb;
-		}
-
 		private void SRS10A_Controller_Load( object sender, EventArgs e )
 		{
 			string run = Properties.Resources.MSG_RUN, rst = Properties.Resources.MSG_RST;

@@ -11,16 +11,11 @@ namespace priroza
 	public class SRS10A_Event : RegListForm
 	{
 		public SRS10A_Event( Priroza fm, int n )
-			: base( fm, n == 0 ? Properties.Resources.MSG_EV1_SET : n == 1 ? Properties.Resources.MSG_EV2_SET : Properties.Resources.MSG_EV3_SET )
+			: base( fm, ev_title( n ) )
 		{
-			int adr = 1280 + 8 * n;
 			string ev = "EV" + (n + 1);
 
-			cmb( adr, ev + " Mode", c => parent_form.make_SRS10Aevdo_cmb( ref c ) );
-			num( adr + 1, ev + " Level", -1999, 9999, 99 );
-			num( adr + 2, "Differential", 1, 9999, 99 );
-			cmb( adr + 3, "Delay count", c => parent_form.make_SRM10evwait_cmb( ref c ) );
-			num( adr + 4, "Delay", 0, 9999 );
+			ev_rows( n, new[] { ev + " Mode", ev + " Level", "Differential", "Delay count", "Delay" }, c => fm.make_SRS10Aevdo_cmb( ref c ), -1999, 9999, c => fm.make_SRM10evwait_cmb( ref c ) );
 		}
 	}
 }
