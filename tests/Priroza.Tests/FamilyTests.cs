@@ -79,5 +79,34 @@ namespace priroza.Tests
 			}
 			finally { App.Close( main ); }
 		}
+
+		/// <summary>FP23_PROG keeps a step edited in its pattern editor (FP23_Pattern) for its write on OK.</summary>
+		[Fact]
+		public void Fp23PatternEditorSavesAStep()
+		{
+			var main = App.Open();
+			try {
+				App.Select( main, 4 );
+				var split = Ui.Get<SplitContainer>( main, "splitContainer2" );
+				var prog = Ui.Run( () => split.Panel2.Controls.OfType<Button>().First( b => b.Text == "PROG" ) );
+				int kept = -1;
+				Ui.Modal( () => prog.PerformClick(),
+					f => {
+						Ui.Get<Button>( f, "btn_p1" ).PerformClick();
+						kept = Ui.Get<int[]>( f, "step_sv" )[0];
+						Ui.Get<Button>( f, "btn_ok" ).PerformClick();
+					},
+					f => {
+						var grid = f.Controls.OfType<DataGridView>().First();
+						grid.CurrentCell = grid[0, 0];
+						grid.BeginEdit( true );
+						grid.EditingControl.Text = "123";
+						grid.EndEdit();
+						Ui.Press( f, "OK" );
+					} );
+				Assert.Equal( 123, kept );
+			}
+			finally { App.Close( main ); }
+		}
 	}
 }

@@ -62,16 +62,21 @@ namespace priroza.Tests
 		public static void Modal( Action open, params Action<Form>[] acts )
 		{
 			int n = 0;
+			var seen = new System.Collections.Generic.List<Form>();
+			var extra = new System.Collections.Generic.List<string>();
 			var timer = new System.Windows.Forms.Timer { Interval = 50 };
+			// The timer keeps running during an act, so a dialog that the act opens (nested) gets the next act.
 			timer.Tick += ( s, e ) => {
 				Form top = null;
 				foreach( Form f in Application.OpenForms ) if( f.Modal && f.Visible ) top = f;
-				if( top == null || n >= acts.Length ) return;
-				timer.Stop();
-				try { acts[n++]( top ); }
-				finally { if( n < acts.Length ) timer.Start(); }
+				if( top == null || seen.Contains( top ) ) return;
+				seen.Add( top );
+				// the act runs after this tick returns: Mono does not fire a timer again inside its own tick
+				if( n < acts.Length ) { var act = acts[n++]; top.BeginInvoke( (MethodInvoker)delegate { act( top ); } ); }
+				else { extra.Add( top.GetType().Name + " " + top.Text + " " + (top.GetType().GetField( "msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic )?.GetValue( top ) ?? "") ); top.Close(); }    // never left hanging
 			};
 			Run( () => { timer.Start(); try { open(); } finally { timer.Stop(); timer.Dispose(); } } );
+			if( extra.Count > 0 ) throw new Exception( "unexpected dialog: " + string.Join( ", ", extra ) );
 		}
 
 		/// <summary>Like Modal, but acts on every modal form that comes up until open returns.</summary>
