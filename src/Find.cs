@@ -5,7 +5,8 @@ namespace priroza
 {
 	/// <summary>
 	/// 調節計の検索画面。From～To の各アドレスを識別し (標準プロトコルでは答えたアドレスのサブアドレス 2 も)、
-	/// 見つかった調節計を一覧に出す。OK で親の m_machine_type をその結果に置き換える (Cancel では変えない)。
+	/// 見つかった調節計を一覧に出す。OK で親の m_machine_type をその結果に置き換える (Cancel と、一台も見つからなかったときは変えない)。
+	/// 置き換える前に CSV ファイルを閉じる (開き直しは find_machine)。
 	/// 通信の一時停止は呼び出し側 find_machine。
 	/// </summary>
 	public class Find : BaseSetForm
@@ -80,9 +81,10 @@ namespace priroza
 
 		private void btn_ok_Click( object sender, EventArgs e )
 		{
-			if( found == null ) {
+			if( found == null || found.Count == 0 ) {
 				return;
 			}
+			parent_form.csv_file_close();
 			parent_form.m_machine_type.Clear();
 			for( int i = 0;i < found.Count;i++ ) {
 				parent_form.m_machine_type.Add( found[i] );

@@ -111,7 +111,7 @@ namespace priroza
 		}
 
 		/// <summary>
-		/// 機種・グループの読込み (設定ファイル [Machine] [Group])
+		/// 機種・グループの読込み (設定ファイル [Machine] [Group])。一覧に無い位置のグループ欄は空き (-1) とする。
 		/// </summary>
 		public void IniTypeRead()
 		{
@@ -125,6 +125,9 @@ namespace priroza
 				w.m_no = short.Parse( clsIni.GetIniString( "Machine", "no" + i, "1" ) );
 				w.m_sub = short.Parse( clsIni.GetIniString( "Machine", "sub" + i, "1" ) );
 				w.m_op_flg = uint.Parse( clsIni.GetIniString( "Machine", "op" + i, "0" ) );
+				w.m_graph_top = int.Parse( clsIni.GetIniString( "Machine", "top" + i, "50" ) );
+				w.m_graph_bottom = int.Parse( clsIni.GetIniString( "Machine", "bottom" + i, "0" ) );
+				w.m_graph_rate = int.Parse( clsIni.GetIniString( "Machine", "rate" + i, "0" ) );
 				info_set( ref w );
 				m_machine_type.Add( w );
 			}
@@ -132,7 +135,7 @@ namespace priroza
 			cnt = int.Parse( clsIni.GetIniString( "Group", "count", "0" ) );
 			for( int i = 0;i < cnt;i++ ) {
 				m_gourp_brivaria.Add( clsIni.GetIniString( "Group", "name" + i, "" ),
-					Array.ConvertAll( clsIni.GetIniString( "Group", "ctl" + i, "-1" ).Split( ',' ), int.Parse ) );
+					Array.ConvertAll( clsIni.GetIniString( "Group", "ctl" + i, "-1" ).Split( ',' ), s => { int c = int.Parse( s ); return (c < m_machine_type.Count) ? c : -1; } ) );
 			}
 		}
 
@@ -148,6 +151,9 @@ namespace priroza
 				clsIni.SetIniString( "Machine", "no" + i, m_machine_type[i].m_no.ToString() );
 				clsIni.SetIniString( "Machine", "sub" + i, m_machine_type[i].m_sub.ToString() );
 				clsIni.SetIniString( "Machine", "op" + i, m_machine_type[i].m_op_flg.ToString() );
+				clsIni.SetIniString( "Machine", "top" + i, m_machine_type[i].m_graph_top.ToString() );
+				clsIni.SetIniString( "Machine", "bottom" + i, m_machine_type[i].m_graph_bottom.ToString() );
+				clsIni.SetIniString( "Machine", "rate" + i, m_machine_type[i].m_graph_rate.ToString() );
 			}
 		}
 
@@ -202,6 +208,12 @@ namespace priroza
 				graph_btn[0].Click -= graph_btn_Click;
 				graph_btn[0].Click += graph_btn_Click;
 				this.splitContainer2.Panel1.Controls.Add( graph_btn[0] );
+				Button det_btn = new Button();
+				det_btn.Location = new System.Drawing.Point( graph_btn[0].Right + 5, 55 );
+				det_btn.Size = new System.Drawing.Size( 55, CSV_30MIN );
+				det_btn.Text = Properties.Resources.BTN_DISPLAY_DETAILS;
+				det_btn.Click += graph_set_Click;
+				this.splitContainer2.Panel1.Controls.Add( det_btn );
 			}
 			else {
 				m_grp_sel = node.Index;
@@ -378,6 +390,21 @@ namespace priroza
 			graph_btn[d_inx].BackColor = m_machine_type[inx].m_moni_flg ? System.Drawing.Color.LightGreen : System.Drawing.SystemColors.Control;
 		}
 
+		/// <summary>
+		/// Details: 選択中の調節計のグラフの上限・下限・記録間隔を設定し、記録してグラフを描き直す
+		/// </summary>
+		private void graph_set_Click( object sender, EventArgs e )
+		{
+			using( GraphSet set = new GraphSet( this ) ) {
+				if( set.ShowDialog() == DialogResult.OK ) {
+					IniTypeWrite();
+					TreeNode node = treeMachineView.SelectedNode;
+					treeMachineView.SelectedNode = null;
+					treeMachineView.SelectedNode = node;
+				}
+			}
+		}
+
 		private void find_StripButton_Click( object sender, EventArgs e )
 		{
 			find_machine();
@@ -421,6 +448,7 @@ namespace priroza
 				return;
 			}
 			stop_communication( true );
+			csv_file_close();
 			m_machine_type.Remove( m_sel_index );
 			for( int i = 0;i < m_gourp_brivaria.Count;i++ ) {
 				int[] ctl = m_gourp_brivaria[i].m_controller;

@@ -11,4 +11,4 @@ dotnet build "$top/src" -o "$top/src/bin/run" -v q -nologo
 "$top/stubs/line.sh" start "$run" 1=SRS13A,0x00000001 2=SR93 3=SR23,0x40000000 4=SD16A 5=FP23 6=MDM57 "$@"
 trap '"$top/stubs/line.sh" stop "$run"' EXIT
 cd "$run"
-LD_PRELOAD=$run/bin/ttyshim.so MONO_IOMAP=all mono "$top/src/bin/run/Priroza.exe"
+LD_PRELOAD=$run/bin/ttyshim.so MONO_IOMAP=all FONTCONFIG_FILE=$top/stubs/fonts.conf mono "$top/src/bin/run/Priroza.exe"

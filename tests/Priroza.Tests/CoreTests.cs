@@ -80,6 +80,48 @@ namespace priroza.Tests
 		}
 
 		[Fact]
+		public void FindWithNothingFoundKeepsTheList()
+		{
+			var main = App.Open();
+			try {
+				Ui.Modal( () => Ui.Call( main, "find_machine" ), f => {
+					Ui.Row<NumericUpDown>( f, "From address" ).Value = 9;
+					Ui.Row<NumericUpDown>( f, "To address" ).Value = 5;
+					Ui.Press( f, "Search" );
+					Ui.Press( f, "OK" );
+				} );
+				Assert.Equal( App.Specs.Length, main.m_machine_type.Count );
+				App.Select( main, 1 );
+				Assert.Equal( 1, main.m_sel_index );
+			}
+			finally { App.Close( main ); }
+		}
+
+		/// <summary>A group's positions past a shorter list after Find are read as empty slots.</summary>
+		[Fact]
+		public void GroupKeepsOnlyPositionsInTheListAfterFind()
+		{
+			var main = App.Open();
+			try {
+				Ui.Modal( () => Ui.Call( main, "Group_btn_Click", null, EventArgs.Empty ), f => {
+					Ui.Row<TextBox>( f, "Name" ).Text = "Line B";
+					Ui.Row<ComboBox>( f, "Controller 1" ).SelectedIndex = 5;
+					Ui.Row<ComboBox>( f, "Controller 2" ).SelectedIndex = 6;
+					Ui.Press( f, "OK" );
+				} );
+				Ui.Modal( () => Ui.Call( main, "find_machine" ), f => {
+					Ui.Row<NumericUpDown>( f, "To address" ).Value = 4;
+					Ui.Press( f, "Search" );
+					Ui.Press( f, "OK" );
+				} );
+				Assert.Equal( new[] { -1, -1 }, main.m_gourp_brivaria[0].m_controller.Take( 2 ) );
+				var tree = Ui.Get<TreeView>( main, "treeMachineView" );
+				Ui.Run( () => tree.SelectedNode = tree.Nodes[1].Nodes[0] );
+			}
+			finally { App.Close( main ); }
+		}
+
+		[Fact]
 		public void AddRemoveAndGroupControllers()
 		{
 			var main = App.Open( find: false );
@@ -151,6 +193,50 @@ namespace priroza.Tests
 				Assert.StartsWith( "date, time, pv, sv, out1, out2, pattern", File.ReadAllText( files[0] ) );
 			}
 			finally { App.Close( main ); }
+		}
+
+		/// <summary>With CSV save on, Remove then Add reopen the remaining controllers' files.</summary>
+		[Fact]
+		public void CsvFilesFollowRemoveAndAdd()
+		{
+			string dir = Path.Combine( Line.Dir, "csv2" );
+			var main = App.Open( "save=1\npath=" + dir );
+			try {
+				Ui.Run( () => { main.m_sel_index = 0; Ui.Call( main, "remove_StripButton_Click", null, EventArgs.Empty ); } );
+				Ui.Modal( () => Ui.Call( main, "add_StripButton_Click", null, EventArgs.Empty ), f => {
+					Ui.Row<NumericUpDown>( f, "Address" ).Value = 1;
+					Ui.Press( f, "OK" );
+				} );
+				Ui.Run( () => main.csv_file_close() );
+				Assert.StartsWith( "date, time", File.ReadAllText( Directory.GetFiles( dir, "SRS13A_01_*.csv" )[0] ) );
+			}
+			finally { App.Close( main ); }
+		}
+
+		/// <summary>Details sets the graph's range and rate; the graph shows them, and they are kept across a restart.</summary>
+		[Fact]
+		public void GraphDetailsSetRangeAndRate()
+		{
+			var main = App.Open();
+			try {
+				App.Select( main, 6 );
+				var details = Ui.Run( () => Ui.Get<SplitContainer>( main, "splitContainer2" ).Panel1.Controls.OfType<Button>().First( b => b.Text == "Details" ) );
+				Ui.Modal( () => details.PerformClick(), f => {
+					Ui.Row<NumericUpDown>( f, "Top" ).Value = 1500;
+					Ui.Row<ComboBox>( f, "Rate" ).SelectedIndex = 1;
+					Ui.Press( f, "OK" );
+				} );
+				var area = Ui.Get<System.Windows.Forms.DataVisualization.Charting.Chart>( main, "chart1" ).ChartAreas[0];
+				Assert.Equal( 1500, area.AxisY.Maximum );
+				Assert.Equal( "Time (10 s per point)", area.AxisX.Title );
+			}
+			finally { App.Close( main ); }
+			var again = Ui.Run( () => new Priroza() );
+			try {
+				Assert.Equal( 1500, again.m_machine_type[6].m_graph_top );
+				Assert.Equal( 1, again.m_machine_type[6].m_graph_rate );
+			}
+			finally { App.Close( again ); }
 		}
 
 		[Fact]

@@ -19,7 +19,8 @@ namespace priroza.Tests
 			Stop();
 			Sh( "start \"" + Dir + "\" " + string.Join( " ", specs ) );
 			Directory.SetCurrentDirectory( Dir );
-			AppDomain.CurrentDomain.ProcessExit += ( s, e ) => Stop();
+			// The test host runs the tests in an AppDomain of their own and unloads it at the end.
+			AppDomain.CurrentDomain.DomainUnload += ( s, e ) => Stop();
 		}
 
 		public static void Stop()
