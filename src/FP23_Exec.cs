@@ -140,45 +140,45 @@ namespace priroza
             parent_form.make_fp23link_cmb(ref cmb_1, ptncnt);
             // Each link word holds two patterns, the odd one in the high byte and the even one in
             // the low byte. For example, 0x0305 selects 3 in cmb_1 and 5 in cmb_2.
-            cmb_1.SelectedValue = ((link1_2 & 0xFF00) >> 8);
+            cmb_1.SelectedValue = (short)((link1_2 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_2, ptncnt);
-            cmb_2.SelectedValue = (link1_2 & 0x00FF);
+            cmb_2.SelectedValue = (short)(link1_2 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_3, ptncnt);
-            cmb_3.SelectedValue = ((link3_4 & 0xFF00) >> 8);
+            cmb_3.SelectedValue = (short)((link3_4 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_4, ptncnt);
-            cmb_4.SelectedValue = (link3_4 & 0x00FF);
+            cmb_4.SelectedValue = (short)(link3_4 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_5, ptncnt);
-            cmb_5.SelectedValue = ((link5_6 & 0xFF00) >> 8);
+            cmb_5.SelectedValue = (short)((link5_6 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_6, ptncnt);
-            cmb_6.SelectedValue = (link5_6 & 0x00FF);
+            cmb_6.SelectedValue = (short)(link5_6 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_7, ptncnt);
-            cmb_7.SelectedValue = ((link7_8 & 0xFF00) >> 8);
+            cmb_7.SelectedValue = (short)((link7_8 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_8, ptncnt);
-            cmb_8.SelectedValue = (link7_8 & 0x00FF);
+            cmb_8.SelectedValue = (short)(link7_8 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_9, ptncnt);
-            cmb_9.SelectedValue = ((link9_10 & 0xFF00) >> 8);
+            cmb_9.SelectedValue = (short)((link9_10 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_10, ptncnt);
-            cmb_10.SelectedValue = (link9_10 & 0x00FF);
+            cmb_10.SelectedValue = (short)(link9_10 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_11, ptncnt);
-            cmb_11.SelectedValue = ((link11_12 & 0xFF00) >> 8);
+            cmb_11.SelectedValue = (short)((link11_12 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_12, ptncnt);
-            cmb_12.SelectedValue = (link11_12 & 0x00FF);
+            cmb_12.SelectedValue = (short)(link11_12 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_13, ptncnt);
-            cmb_13.SelectedValue = ((link13_14 & 0xFF00) >> 8);
+            cmb_13.SelectedValue = (short)((link13_14 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_14, ptncnt);
-            cmb_14.SelectedValue = (link13_14 & 0x00FF);
+            cmb_14.SelectedValue = (short)(link13_14 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_15, ptncnt);
-            cmb_15.SelectedValue = ((link15_16 & 0xFF00) >> 8);
+            cmb_15.SelectedValue = (short)((link15_16 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_16, ptncnt);
-            cmb_16.SelectedValue = (link15_16 & 0x00FF);
+            cmb_16.SelectedValue = (short)(link15_16 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_17, ptncnt);
-            cmb_17.SelectedValue = ((link17_18 & 0xFF00) >> 8);
+            cmb_17.SelectedValue = (short)((link17_18 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_18, ptncnt);
-            cmb_18.SelectedValue = (link17_18 & 0x00FF);
+            cmb_18.SelectedValue = (short)(link17_18 & 0x00FF);
             parent_form.make_fp23link_cmb(ref cmb_19, ptncnt);
-            cmb_19.SelectedValue = ((link19_20 & 0xFF00) >> 8);
+            cmb_19.SelectedValue = (short)((link19_20 & 0xFF00) >> 8);
             parent_form.make_fp23link_cmb(ref cmb_20, ptncnt);
-            cmb_20.SelectedValue = (link19_20 & 0x00FF);
+            cmb_20.SelectedValue = (short)(link19_20 & 0x00FF);
 
             if (exe_flg == true)
             {

@@ -1554,7 +1554,7 @@ namespace priroza
                 parent_form.make_FP23strptn_cmb(ref cmb_strptn, ptn_cnt);
                 cmb_strptn.Enabled = !(di_sptn);
             }
-            cmb_strptn.SelectedValue = 1;
+            cmb_strptn.SelectedValue = (short)1;
             str_ptn = 1;
 
             STEP_MAX = (Int16)(ptn_cnt * (STEP_INI_MAX / PTN_INI_MAX));

@@ -624,7 +624,7 @@ namespace priroza
             // to defaults, since the step split per pattern changes.
             str_ptn = 1;
             parent_form.make_FP23strptn_cmb(ref cmb_strptn, ptn_cnt);
-            cmb_strptn.SelectedValue = 1;
+            cmb_strptn.SelectedValue = (short)1;
             STEP_MAX = (short)(STEP_INI_MAX / ptn_cnt);
             for (short i = 0; i < PTN_INI_MAX; i++)
                 ptn_info_ini(i);

@@ -579,7 +579,7 @@ namespace priroza
                 n++;
             }
             parent_form.make_cmb(ref cmb, item);
-            cmb.SelectedValue = ((op >> 14) & 0x3);
+            cmb.SelectedValue = (short)((op >> 14) & 0x3);
         }
 //通信
         public void make_com_cmb(ref ComboBox cmb,string sr_type)

@@ -80,6 +80,33 @@ namespace priroza.Tests
 			finally { App.Close( main ); }
 		}
 
+		/// <summary>Selects the controller at index inx, presses its button text and acts on the dialogs.</summary>
+		static void Press( Priroza main, int inx, string text, params Action<Form>[] acts )
+		{
+			App.Select( main, inx );
+			var split = Ui.Get<SplitContainer>( main, "splitContainer2" );
+			var btn = Ui.Run( () => split.Panel2.Controls.OfType<Button>().First( b => b.Text == text ) );
+			Ui.Modal( () => btn.PerformClick(), acts );
+		}
+
+		/// <summary>FP23 EXEC opens with its link lists on OFF, and OK writes the link chosen.</summary>
+		[Fact]
+		public void Fp23ExecWritesALink()
+		{
+			var main = App.Open();
+			try {
+				string shown = null;
+				Press( main, 4, "EXEC", f => {
+					shown = Ui.Get<ComboBox>( f, "cmb_20" ).Text;
+					Ui.Get<ComboBox>( f, "cmb_1" ).SelectedValue = (short)3;
+					Ui.Press( f, "OK" );
+				} );
+				Assert.Equal( "OFF", shown );
+				Assert.Equal( 0x0300, App.Reg( main, 5, 0x806 ) );
+			}
+			finally { App.Close( main ); }
+		}
+
 		/// <summary>FP23_PROG keeps a step edited in its pattern editor (FP23_Pattern) for its write on OK.</summary>
 		[Fact]
 		public void Fp23PatternEditorSavesAStep()
