@@ -20,13 +20,15 @@ namespace priroza
 
 		/// <summary>
 		/// SD16A レンジ表 (SD16A_Range が mnmx[一覧の位置, 小数点移動 0/1] で引く)。
-		/// SD16A_Default の初期値だけ: レンジ 5 (C, 0～1200)、その F 換算、レンジ 95 (リニア, 0.0～100.0)。
+		/// SR90 と同じ作り (sr90_codes/sr90_rows): C/F は MRH57_SwOver.range_inxget のコード 1～16,
+		/// 31～35, 41～45、リニアは 71～74, 81～84 と 95。SD16A_Default の初期値の行はそのまま:
+		/// レンジ 5 (C, 0～1200)、その F 換算、レンジ 95 (リニア, 0.0～100.0)。
 		/// </summary>
-		struct_cmbbox[] sd16a_range_c = { new struct_cmbbox( 5, "5 (0 - 1200)" ) };
-		struct_cmbbox[] sd16a_range_f = { new struct_cmbbox( 5, "5 (32 - 2192)" ) };
-		struct_cmbbox[] sd16a_range_i = { new struct_cmbbox( 95, "95 (Linear)" ) };
-		range_mnmx[,] sd16a_tbl_c = { { new range_mnmx( 0, 1200, 0 ), new range_mnmx( 0, 1200, 0 ) } };
-		range_mnmx[,] sd16a_tbl_f = { { new range_mnmx( 32, 2192, 0 ), new range_mnmx( 32, 2192, 0 ) } };
-		range_mnmx[,] sd16a_tbl_i = { { new range_mnmx( 0, 1000, 1 ), new range_mnmx( 0, 1000, 1 ) } };
+		struct_cmbbox[] sd16a_range_c = sr90_codes( new struct_cmbbox( 5, "5 (0 - 1200)" ), 1, 16, 31, 35, 41, 45 );
+		struct_cmbbox[] sd16a_range_f = sr90_codes( new struct_cmbbox( 5, "5 (32 - 2192)" ), 1, 16, 31, 35, 41, 45 );
+		struct_cmbbox[] sd16a_range_i = sr90_codes( new struct_cmbbox( 95, "95 (Linear)" ), 71, 74, 81, 84, 95, 95 );
+		range_mnmx[,] sd16a_tbl_c = sr90_rows( 5, new range_mnmx( 0, 1200, 0 ), 1, 16, 31, 35, 41, 45 );
+		range_mnmx[,] sd16a_tbl_f = sr90_rows( 5, new range_mnmx( 32, 2192, 0 ), 1, 16, 31, 35, 41, 45 );
+		range_mnmx[,] sd16a_tbl_i = sr90_rows( 71, 74, 81, 84, 95, 95 );
 	}
 }

@@ -73,5 +73,29 @@ namespace priroza
 			}
 			return tbl;
 		}
+
+		/// <summary>
+		/// sr90_codes( grp ) with the row of own's code named as the family's own list names it.
+		/// </summary>
+		static struct_cmbbox[] sr90_codes( struct_cmbbox own, params int[] grp )
+		{
+			struct_cmbbox[] tbl = sr90_codes( grp );
+
+			tbl[System.Array.FindIndex( tbl, c => c.winx == own.winx )] = own;
+			return tbl;
+		}
+
+		/// <summary>
+		/// sr90_rows( grp ) with the family's own limits and decimal point (own) in both columns of
+		/// the row of code.
+		/// </summary>
+		static range_mnmx[,] sr90_rows( int code, range_mnmx own, params int[] grp )
+		{
+			range_mnmx[,] tbl = sr90_rows( grp );
+			int i = System.Array.FindIndex( sr90_codes( grp ), c => c.winx == code );
+
+			tbl[i, 0] = tbl[i, 1] = own;
+			return tbl;
+		}
 	}
 }

@@ -33,15 +33,15 @@ namespace priroza
 
 		/// <summary>
 		/// SRS10A range tables (SD16A_Range indexes mnmx[list position, decimal shift 0/1]). The code
-		/// has no SRS10A ranges; these are the only ones a Default form writes to the same range
-		/// block with the same bit-31 switch (SD16A_Default.cs w_range): range 5 (C, 0 - 1200), its
-		/// F conversion, and range 95 (linear, 0.0 - 100.0) for the bit-31 models.
+		/// has no SRS10A ranges; a Default form writes the same range block with the same bit-31
+		/// switch (SD16A_Default.cs w_range), so these are the SD16A lists (Tables.SD16A.cs): C and
+		/// F, and the scaled list for the bit-31 models.
 		/// </summary>
-		struct_cmbbox[] srs10a_range_c = { new struct_cmbbox( 5, "5 (0 - 1200)" ) };
-		struct_cmbbox[] srs10a_range_f = { new struct_cmbbox( 5, "5 (32 - 2192)" ) };
-		struct_cmbbox[] srs10a_range_v = { new struct_cmbbox( 95, "95 (Linear)" ) };
-		range_mnmx[,] srs10a_tbl_c = { { new range_mnmx( 0, 1200, 0 ), new range_mnmx( 0, 1200, 0 ) } };
-		range_mnmx[,] srs10a_tbl_f = { { new range_mnmx( 32, 2192, 0 ), new range_mnmx( 32, 2192, 0 ) } };
-		range_mnmx[,] srs10a_tbl_v = { { new range_mnmx( 0, 1000, 1 ), new range_mnmx( 0, 1000, 1 ) } };
+		struct_cmbbox[] srs10a_range_c { get { return sd16a_range_c; } }
+		struct_cmbbox[] srs10a_range_f { get { return sd16a_range_f; } }
+		struct_cmbbox[] srs10a_range_v { get { return sd16a_range_i; } }
+		range_mnmx[,] srs10a_tbl_c { get { return sd16a_tbl_c; } }
+		range_mnmx[,] srs10a_tbl_f { get { return sd16a_tbl_f; } }
+		range_mnmx[,] srs10a_tbl_v { get { return sd16a_tbl_i; } }
 	}
 }

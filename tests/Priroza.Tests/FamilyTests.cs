@@ -89,6 +89,30 @@ namespace priroza.Tests
 			Ui.Modal( () => btn.PerformClick(), acts );
 		}
 
+		/// <summary>
+		/// RANGE opens on a range code outside the families' old one-code lists, and OK writes the
+		/// code chosen (FP30 shows its range read-only, so 7 stays).
+		/// </summary>
+		[Theory]
+		[InlineData( 0, 1797, 5 )] [InlineData( 3, 1797, 5 )] [InlineData( 12, 1797, 5 )] [InlineData( 13, 0x111, 7 )]
+		public void RangeOpensOnAnyCode( int inx, short adr, short written )
+		{
+			var main = App.Open();
+			try {
+				App.SetReg( main, (short)(inx + 1), adr, 7 );
+				object shown = null;
+				Press( main, inx, "RANGE", f => {
+					var cmb = Ui.Get<ComboBox>( f, "cmb_range" );
+					shown = cmb.SelectedValue;
+					cmb.SelectedValue = (short)5;
+					Ui.Press( f, "OK" );
+				} );
+				Assert.Equal( (short)7, shown );
+				Assert.Equal( written, App.Reg( main, (short)(inx + 1), adr ) );
+			}
+			finally { App.Close( main ); }
+		}
+
 		/// <summary>FP23 EXEC opens with its link lists on OFF, and OK writes the link chosen.</summary>
 		[Fact]
 		public void Fp23ExecWritesALink()
