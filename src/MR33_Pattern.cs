@@ -36,6 +36,7 @@ namespace priroza
 		{
 			int p = prog.ptn_index;
 
+			if( n == prog.end_step[p] ) return;
 			for( int i = prog.end_step[p];i < n;i++ ) prog.step_info_ini( (short)( p * prog.STEP_MAX + i ) );
 			prog.end_step[p] = (short)n;
 			fill();

@@ -108,5 +108,33 @@ namespace priroza.Tests
 			}
 			finally { App.Close( main ); }
 		}
+
+		/// <summary>MR13/MR33_PROG write a step SV typed into MR33_Pattern and left with Tab.</summary>
+		[Theory]
+		[InlineData( 8 )] [InlineData( 9 )]
+		public void Mr33PatternEditorSavesAStep( int inx )
+		{
+			var main = App.Open();
+			try {
+				App.Select( main, inx );
+				var split = Ui.Get<SplitContainer>( main, "splitContainer2" );
+				var prog = Ui.Run( () => split.Panel2.Controls.OfType<Button>().First( b => b.Text == "PROG" ) );
+				Ui.Modal( () => prog.PerformClick(),
+					f => {
+						Ui.Get<Button>( f, "btn_p1" ).PerformClick();
+						Ui.Get<Button>( f, "btn_ok" ).PerformClick();
+					},
+					f => {
+						var grid = f.Controls.OfType<DataGridView>().First();
+						grid.CurrentCell = grid[0, 0];
+						grid.BeginEdit( true );
+						grid.EditingControl.Text = "250";
+						f.SelectNextControl( grid, true, true, false, true );
+						Ui.Press( f, "OK" );
+					} );
+				Assert.Equal( 250, App.Reg( main, (short)( inx + 1 ), 2208 ) );
+			}
+			finally { App.Close( main ); }
+		}
 	}
 }
