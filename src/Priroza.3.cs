@@ -542,8 +542,8 @@ namespace priroza
                     if (xx > 1010)
                     {
                         xx = x;
-                        // A wrapped row restarts at the starting x, 28 pixels below the first row.
-                        yy = y + 28;
+                        // A wrapped row restarts at the starting x, 28 pixels below the row before.
+                        yy = yy + 28;
                     }
                     cnt++;
                 }
@@ -879,9 +879,9 @@ namespace priroza
                 }
                 else
                 {
-                    // Entry 20 has no option bits, but it is shown only for type names ending in
-                    // "A". Every other entry with an op_inf of 0 is always shown.
-                    if ((ii != 20) || m_machine_type[m_sel_index].m_type_name.EndsWith("A"))
+                    // Entries 20 and 21 (SQPM, TYPE) have no option bits, but they are shown only for
+                    // type names ending in "A". Every other entry with an op_inf of 0 is always shown.
+                    if ((ii != 20 && ii != 21) || m_machine_type[m_sel_index].m_type_name.EndsWith("A"))
                     {
                         cnt++;
                     }
@@ -942,14 +942,14 @@ namespace priroza
                         if (xx > 1010)
                         {
                             xx = x;
-                            yy = y + 28;
+                            yy = yy + 28;
                         }
                         cnt++;
                     }
                 }
                 else
                 {
-                    if ((ii != 20) || m_machine_type[m_sel_index].m_type_name.EndsWith("A"))
+                    if ((ii != 20 && ii != 21) || m_machine_type[m_sel_index].m_type_name.EndsWith("A"))
                     {
                         sr80_button[cnt] = new Button();
                         sr80_button[cnt].Location = new Point(xx, yy);
@@ -967,7 +967,7 @@ namespace priroza
                         if (xx > 1010)
                         {
                             xx = x;
-                            yy = y + 28;
+                            yy = yy + 28;
                         }
                         cnt++;
                     }
