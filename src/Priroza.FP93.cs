@@ -68,9 +68,10 @@ namespace priroza
 
         /// <summary>
         /// FP93 DI function list (FP93_DIDO, one call a row; di_inx does not change the list, as in
-        /// make_mr33di_cmb). The codes are the DI list FP93 shares with MR33 and SRS10A
-        /// (MR33_Controller.cs DI_10AMODE, MR33_DI.cs make_mr33di_cmb); HoLd and Adv need the
-        /// program option 0x10000, the bit MR33_DI and FP93_Controller_Load test for it.
+        /// make_mr33di_cmb). Codes 0 to 4 are the DI list FP93 shares with MR33 and SRS10A
+        /// (MR33_Controller.cs DI_10AMODE, MR33_DI.cs make_mr33di_cmb); code 5 is control output
+        /// OFF, as FP93_DIDO treats it (it greys DI2/DI3 and writes DI1 only). HoLd and code 5 need
+        /// the program option 0x10000, the bit MR33_DI and FP93_Controller_Load test for it.
         /// </summary>
         public void make_di_cmb(ref ComboBox cmb, int di_inx)
         {
@@ -81,7 +82,7 @@ namespace priroza
                 new dimd_tbl( 2,0,"EXE2" ),
                 new dimd_tbl( 3,0,"FLW"  ),
                 new dimd_tbl( 4,0x10000,"HoLd" ),
-                new dimd_tbl( 5,0x10000,"Adv"  ),
+                new dimd_tbl( 5,0x10000,"OUT OFF" ),
             };
             make_fp93_cmb(ref cmb, di_tbl);
         }
