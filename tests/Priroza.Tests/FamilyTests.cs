@@ -167,10 +167,7 @@ namespace priroza.Tests
 		{
 			var main = App.Open();
 			try {
-				App.Select( main, inx );
-				var split = Ui.Get<SplitContainer>( main, "splitContainer2" );
-				var prog = Ui.Run( () => split.Panel2.Controls.OfType<Button>().First( b => b.Text == "PROG" ) );
-				Ui.Modal( () => prog.PerformClick(),
+				Press( main, inx, "PROG",
 					f => {
 						Ui.Get<Button>( f, "btn_p1" ).PerformClick();
 						Ui.Get<Button>( f, "btn_ok" ).PerformClick();
