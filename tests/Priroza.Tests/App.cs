@@ -63,12 +63,16 @@ namespace priroza.Tests
 			} );
 		}
 
-		/// <summary>Reads one register of the controller at address no through the program's Com_Read.</summary>
+		/// <summary>
+		/// Reads one register of the controller at address no through the program's Com_Read,
+		/// under com_lock as the program's dialogs do, so that it and the monitor thread never use the port at once.
+		/// </summary>
 		public static unsafe short Reg( Priroza main, short no, short adr )
 		{
 			return Ui.Run( () => {
 				short v = 0;
-				uint r = main.Com_Read( main.m_com_str, no, adr, main.m_com_bcc, &v, 0, 1 );
+				uint r;
+				lock( main.com_lock ) r = main.Com_Read( main.m_com_str, no, adr, main.m_com_bcc, &v, 0, 1 );
 				if( r != 0 ) throw new Exception( "read failed " + r.ToString( "X8" ) );
 				return v;
 			} );
@@ -76,7 +80,7 @@ namespace priroza.Tests
 
 		public static void SetReg( Priroza main, short no, short adr, short val )
 		{
-			Ui.Run( () => { if( main.Com_Write( main.m_com_str, no, adr, main.m_com_bcc, val, 1 ) != 0 ) throw new Exception( "write failed" ); } );
+			Ui.Run( () => { lock( main.com_lock ) if( main.Com_Write( main.m_com_str, no, adr, main.m_com_bcc, val, 1 ) != 0 ) throw new Exception( "write failed" ); } );
 		}
 	}
 }

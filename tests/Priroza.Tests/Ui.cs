@@ -22,7 +22,8 @@ namespace priroza.Tests
 			Form made = null;
 			var t = new Thread( () => {
 				var f = new Form { ShowInTaskbar = false, Opacity = 0 };
-				f.Load += ( s, e ) => { made = f; ready.Set(); };
+				// Shown, not Load: Mono raises Load before the form records its thread, and an Invoke before that runs on the calling thread.
+				f.Shown += ( s, e ) => { made = f; ready.Set(); };
 				Application.Run( f );
 			} );
 			t.SetApartmentState( ApartmentState.STA );
