@@ -137,11 +137,8 @@ namespace priroza.Tests
 		{
 			var main = App.Open();
 			try {
-				App.Select( main, 4 );
-				var split = Ui.Get<SplitContainer>( main, "splitContainer2" );
-				var prog = Ui.Run( () => split.Panel2.Controls.OfType<Button>().First( b => b.Text == "PROG" ) );
 				int kept = -1;
-				Ui.Modal( () => prog.PerformClick(),
+				Press( main, 4, "PROG",
 					f => {
 						Ui.Get<Button>( f, "btn_p1" ).PerformClick();
 						kept = Ui.Get<int[]>( f, "step_sv" )[0];
