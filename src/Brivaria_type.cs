@@ -304,10 +304,7 @@ namespace priroza
 
 				for( int j=0; j<GRAPH_SIZE; j++ )
 				{
-					if( m_info[i].m_graph_time[j] != null )
-					{
-						m_info[i].m_graph_time[j] = (string)m_info[i + 1].m_graph_time[j].Clone();
-					}
+					m_info[i].m_graph_time[j] = m_info[i + 1].m_graph_time[j];
 
 					m_info[i].m_graph_pv[j] = m_info[i + 1].m_graph_pv[j];
 					m_info[i].m_graph_sv[j] = m_info[i + 1].m_graph_sv[j];

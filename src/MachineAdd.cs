@@ -45,6 +45,7 @@ namespace priroza
 				MessageBox.Show( this, Properties.Resources.MSG_COM_ERR, Properties.Resources.MSG_ERR, MessageBoxButtons.OK, MessageBoxIcon.Error );
 				return;
 			}
+			parent_form.info_set( ref w );
 			parent_form.m_machine_type.Add( w );
 			this.DialogResult = DialogResult.OK;
 		}

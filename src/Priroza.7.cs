@@ -1190,6 +1190,7 @@ namespace priroza
                         return;
                     }
 
+                    m_sel_index = 0;
                     FindMachineDisp();
                     // The type and group settings are written before the list is cleared and read
                     // back again, so the reload picks up the new results.

@@ -477,8 +477,6 @@ namespace priroza
             title_lbl[d_inx].Font = new System.Drawing.Font("MS UI Gothic", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             title_lbl[d_inx].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             title_lbl[d_inx].Text = m_machine_type[inx].m_disp_name;
-            // Handlers are attached with +=. Calling this again on the same label adds another
-            // handler, so one mouse press would fire the callback more than once.
             title_lbl[d_inx].MouseDown += new System.Windows.Forms.MouseEventHandler(m_call_back[d_inx].Invoke);
             splitContainer2.Panel1.Controls.Add(title_lbl[d_inx]);
 
@@ -489,6 +487,7 @@ namespace priroza
             graph_btn[d_inx].Name = "graph" + (d_inx + 1).ToString();
             graph_btn[d_inx].Size = new System.Drawing.Size(45, CSV_30MIN);
             graph_btn[d_inx].Text = "Graph";
+            graph_btn[d_inx].BackColor = m_machine_type[inx].m_moni_flg ? System.Drawing.Color.LightGreen : System.Drawing.SystemColors.Control;
             graph_btn[d_inx].MouseDown += new System.Windows.Forms.MouseEventHandler(m_call_back[d_inx].Invoke);
             graph_btn[d_inx].Click += new System.EventHandler(graph_btn_Click);
             splitContainer2.Panel1.Controls.Add(graph_btn[d_inx]);
@@ -749,6 +748,7 @@ namespace priroza
                     vol_lbl[d_inx, i].Font = new System.Drawing.Font("MS UI Gothic", 30F);
                     vol_lbl[d_inx, i].Location = new System.Drawing.Point(94, y);
                     vol_lbl[d_inx, i].Size = new System.Drawing.Size(200, 45);
+                    vol_lbl[d_inx, i].Padding = new System.Windows.Forms.Padding(0, 0, 10, 0);
  
                     unit_lbl[d_inx, i].Location = new System.Drawing.Point(284, y);
                     unit_lbl[d_inx, i].Size = new System.Drawing.Size(43, 45);

@@ -60,20 +60,13 @@ namespace priroza
 			return true;
 		}
 		/// <summary>
-		/// 起動処理: 表示部品の確保、設定・機種の読込み、通信開始
+		/// 起動処理: 表示位置の選択処理、設定・機種の読込み、通信開始
 		/// </summary>
 		private void main_start()
 		{
 			for( int d = 0;d < DISP_MAX;d++ ) {
 				int slot = d;
 				m_call_back[d] = delegate { slot_select( slot ); };
-				title_lbl[d] = new Label();
-				graph_btn[d] = new Button();
-				for( int i = 0;i < CSV_10MIN;i++ ) s_onof[d, i] = new Label();
-				for( int i = 0;i < 8;i++ ) {
-					vol_lbl[d, i] = new Label();
-					unit_lbl[d, i] = new Label();
-				}
 			}
 			this.treeMachineView.AfterSelect += new TreeViewEventHandler( treeMachineView_AfterSelect );
 			this.FormClosing += new FormClosingEventHandler( Priroza_FormClosing );
@@ -178,6 +171,16 @@ namespace priroza
 
 			this.splitContainer2.Panel1.Controls.Clear();
 			this.splitContainer2.Panel2.Controls.Clear();
+			// 題名・グラフボタン・値・単位・状態の表示部品は描くたびに作り直す (ハンドラと色を前の表示から持ち越さない)
+			for( int d = 0;d < DISP_MAX;d++ ) {
+				title_lbl[d] = new Label();
+				graph_btn[d] = new Button();
+				for( int i = 0;i < CSV_10MIN;i++ ) s_onof[d, i] = new Label();
+				for( int i = 0;i < 8;i++ ) {
+					vol_lbl[d, i] = new Label();
+					unit_lbl[d, i] = new Label();
+				}
+			}
 			footer_text = null;
 			m_disp_cnt = 0;
 			m_grp_sel = -1;
@@ -205,7 +208,7 @@ namespace priroza
 				graph_btn[0].Size = new System.Drawing.Size( 45, CSV_30MIN );
 				graph_btn[0].Name = "graph1";
 				graph_btn[0].Text = "Graph";
-				graph_btn[0].Click -= graph_btn_Click;
+				graph_btn[0].BackColor = m_machine_type[node.Index].m_moni_flg ? System.Drawing.Color.LightGreen : System.Drawing.SystemColors.Control;
 				graph_btn[0].Click += graph_btn_Click;
 				this.splitContainer2.Panel1.Controls.Add( graph_btn[0] );
 				Button det_btn = new Button();
@@ -431,7 +434,6 @@ namespace priroza
 			using( MachineAdd add = new MachineAdd( this ) ) {
 				if( add.ShowDialog() == DialogResult.OK ) {
 					IniTypeWrite();
-					IniTypeRead();
 					FindMachineDisp();
 					csv_file_open( 1 );
 				}

@@ -97,7 +97,7 @@ namespace priroza.Tests
 			finally { App.Close( main ); }
 		}
 
-		/// <summary>A group's positions past a shorter list after Find are read as empty slots.</summary>
+		/// <summary>A group's positions past a shorter list after Find are read as empty slots, and the group opens with a valid selection.</summary>
 		[Fact]
 		public void GroupKeepsOnlyPositionsInTheListAfterFind()
 		{
@@ -109,14 +109,16 @@ namespace priroza.Tests
 					Ui.Row<ComboBox>( f, "Controller 2" ).SelectedIndex = 6;
 					Ui.Press( f, "OK" );
 				} );
+				var tree = Ui.Get<TreeView>( main, "treeMachineView" );
+				Ui.Run( () => tree.SelectedNode = tree.Nodes[1].Nodes[0] );
 				Ui.Modal( () => Ui.Call( main, "find_machine" ), f => {
 					Ui.Row<NumericUpDown>( f, "To address" ).Value = 4;
 					Ui.Press( f, "Search" );
 					Ui.Press( f, "OK" );
 				} );
 				Assert.Equal( new[] { -1, -1 }, main.m_gourp_brivaria[0].m_controller.Take( 2 ) );
-				var tree = Ui.Get<TreeView>( main, "treeMachineView" );
 				Ui.Run( () => tree.SelectedNode = tree.Nodes[1].Nodes[0] );
+				Assert.Equal( 0, main.m_sel_index );
 			}
 			finally { App.Close( main ); }
 		}
@@ -130,12 +132,16 @@ namespace priroza.Tests
 					Ui.Row<NumericUpDown>( f, "Address" ).Value = 2;
 					Ui.Press( f, "OK" );
 				} );
+				Graph( main, 0 );
 				Ui.Modal( () => Ui.Call( main, "add_StripButton_Click", null, EventArgs.Empty ), f => {
 					Ui.Row<NumericUpDown>( f, "Address" ).Value = 4;
 					Ui.Press( f, "OK" );
 				} );
 				Assert.Equal( 2, main.m_machine_type.Count );
 				Assert.Equal( "SR93", main.m_machine_type[0].m_type_name );
+				// Add keeps the monitored controller monitored and sets the new one up as the list's read does
+				Assert.True( main.m_machine_type[0].m_moni_flg );
+				Assert.NotEqual( "", main.m_machine_type[1].m_monitor_com[0].com_adress );
 				Ui.Modal( () => Ui.Call( main, "Group_btn_Click", null, EventArgs.Empty ), f => {
 					Ui.Row<TextBox>( f, "Name" ).Text = "Line A";
 					f.Controls.OfType<ComboBox>().First().SelectedIndex = 2;
@@ -153,6 +159,50 @@ namespace priroza.Tests
 				Assert.Equal( "SD16A_04", title.Text );
 			}
 			finally { App.Close( main ); }
+		}
+
+		/// <summary>Remove while the two controllers after it are monitored, the later one with fewer samples: both stay monitored.</summary>
+		[Fact]
+		public void RemoveKeepsTheOthersMonitored()
+		{
+			var main = App.Open();
+			try {
+				Graph( main, 1 );
+				for( int i = 0;i < 30 && main.m_machine_type[1].m_graph_cnt < 1;i++ ) Ui.Pump( 100 );
+				Graph( main, 2 );
+				Ui.Run( () => { main.m_sel_index = 0; Ui.Call( main, "remove_StripButton_Click", null, EventArgs.Empty ); } );
+				Assert.Equal( App.Specs.Length - 1, main.m_machine_type.Count );
+				Assert.True( main.m_machine_type[0].m_moni_flg && main.m_machine_type[1].m_moni_flg );
+			}
+			finally { App.Close( main ); }
+		}
+
+		/// <summary>After group views, one Graph click starts the controller's monitoring, and the group view's button shows it.</summary>
+		[Fact]
+		public void GraphButtonStartsMonitoringAfterAGroupView()
+		{
+			var main = App.Open();
+			try {
+				Ui.Modal( () => Ui.Call( main, "Group_btn_Click", null, EventArgs.Empty ), f => {
+					Ui.Row<TextBox>( f, "Name" ).Text = "Line C";
+					Ui.Row<ComboBox>( f, "Controller 1" ).SelectedIndex = 1;
+					Ui.Press( f, "OK" );
+				} );
+				var tree = Ui.Get<TreeView>( main, "treeMachineView" );
+				for( int i = 0;i < 2;i++ ) Ui.Run( () => { tree.SelectedNode = tree.Nodes[1].Nodes[0]; tree.SelectedNode = tree.Nodes[0].Nodes[0]; } );
+				Ui.Run( () => Ui.Get<Button[]>( main, "graph_btn" )[0].PerformClick() );
+				Assert.True( main.m_machine_type[0].m_moni_flg );
+				Ui.Run( () => tree.SelectedNode = tree.Nodes[1].Nodes[0] );
+				Assert.Equal( System.Drawing.Color.LightGreen, Ui.Run( () => Ui.Get<Button[]>( main, "graph_btn" )[0].BackColor ) );
+			}
+			finally { App.Close( main ); }
+		}
+
+		/// <summary>Shows the controller at index inx and presses its Graph button.</summary>
+		static void Graph( Priroza main, int inx )
+		{
+			App.Select( main, inx );
+			Ui.Run( () => Ui.Get<Button[]>( main, "graph_btn" )[0].PerformClick() );
 		}
 
 		[Fact]
