@@ -551,9 +551,11 @@ namespace priroza
         {
             // The level is checked against the limits for the current mode and written back to the
             // box in normalized form.
-            Int32 data = parent_form.vol_change(txt_dolvl6.Text, 99);
+            Int16 dp = 99;
+            lvl_fp_data_get(ev_md[0], ref dp);
+            Int32 data = parent_form.vol_change(txt_dolvl6.Text, dp);
             txt_evlvl_check(ev_md[0], ref data);
-            txt_dolvl6.Text = parent_form.text_change((Int16)data, 99);
+            txt_dolvl6.Text = parent_form.text_32bit_change(data, dp);
 
             parent_form.Para_Rang_Label("");
         }
@@ -565,9 +567,11 @@ namespace priroza
         // イベント２動作レベルの処理
         private void txt_dolvl2_Leave(object sender, EventArgs e)
         {
-            Int32 data = parent_form.vol_change(txt_dolvl7.Text, 99);
+            Int16 dp = 99;
+            lvl_fp_data_get(ev_md[1], ref dp);
+            Int32 data = parent_form.vol_change(txt_dolvl7.Text, dp);
             txt_evlvl_check(ev_md[1], ref data);
-            txt_dolvl7.Text = parent_form.text_change((Int16)data, 99);
+            txt_dolvl7.Text = parent_form.text_32bit_change(data, dp);
 
             parent_form.Para_Rang_Label("");
         }
@@ -579,9 +583,11 @@ namespace priroza
         // イベント３動作レベルの処理
         private void txt_dolvl3_Leave(object sender, EventArgs e)
         {
-            Int32 data = parent_form.vol_change(txt_dolvl8.Text, 99);
+            Int16 dp = 99;
+            lvl_fp_data_get(ev_md[2], ref dp);
+            Int32 data = parent_form.vol_change(txt_dolvl8.Text, dp);
             txt_evlvl_check(ev_md[2], ref data);
-            txt_dolvl8.Text = parent_form.text_change((Int16)data, 99);
+            txt_dolvl8.Text = parent_form.text_32bit_change(data, dp);
 
             parent_form.Para_Rang_Label("");
         }
@@ -593,9 +599,11 @@ namespace priroza
         // イベント４動作レベルの処理
         private void txt_dolvl4_Leave(object sender, EventArgs e)
         {
-            Int32 data = parent_form.vol_change(txt_dolvl9.Text, 99);
+            Int16 dp = 99;
+            lvl_fp_data_get(ev_md[3], ref dp);
+            Int32 data = parent_form.vol_change(txt_dolvl9.Text, dp);
             txt_evlvl_check(ev_md[3], ref data);
-            txt_dolvl9.Text = parent_form.text_change((Int16)data, 99);
+            txt_dolvl9.Text = parent_form.text_32bit_change(data, dp);
 
             parent_form.Para_Rang_Label("");
         }
@@ -607,9 +615,11 @@ namespace priroza
         // イベント５動作レベルの処理
         private void txt_dolvl5_Leave(object sender, EventArgs e)
         {
-            Int32 data = parent_form.vol_change(txt_dolvl10.Text, 99);
+            Int16 dp = 99;
+            lvl_fp_data_get(ev_md[4], ref dp);
+            Int32 data = parent_form.vol_change(txt_dolvl10.Text, dp);
             txt_evlvl_check(ev_md[4], ref data);
-            txt_dolvl10.Text = parent_form.text_change((Int16)data, 99);
+            txt_dolvl10.Text = parent_form.text_32bit_change(data, dp);
 
             parent_form.Para_Rang_Label("");
         }
@@ -621,9 +631,11 @@ namespace priroza
         // イベント６動作レベルの処理
         private void txt_dolvl11_Leave(object sender, EventArgs e)
         {
-            Int32 data = parent_form.vol_change(txt_dolvl11.Text, 99);
+            Int16 dp = 99;
+            lvl_fp_data_get(ev_md[5], ref dp);
+            Int32 data = parent_form.vol_change(txt_dolvl11.Text, dp);
             txt_evlvl_check(ev_md[5], ref data);
-            txt_dolvl11.Text = parent_form.text_change((Int16)data, 99);
+            txt_dolvl11.Text = parent_form.text_32bit_change(data, dp);
 
             parent_form.Para_Rang_Label("");
         }
@@ -635,9 +647,11 @@ namespace priroza
         // イベント７動作レベルの処理
         private void txt_dolvl12_Leave(object sender, EventArgs e)
         {
-            Int32 data = parent_form.vol_change(txt_dolvl12.Text, 99);
+            Int16 dp = 99;
+            lvl_fp_data_get(ev_md[6], ref dp);
+            Int32 data = parent_form.vol_change(txt_dolvl12.Text, dp);
             txt_evlvl_check(ev_md[6], ref data);
-            txt_dolvl12.Text = parent_form.text_change((Int16)data, 99);
+            txt_dolvl12.Text = parent_form.text_32bit_change(data, dp);
 
             parent_form.Para_Rang_Label("");
         }
@@ -649,9 +663,11 @@ namespace priroza
         // イベント８動作レベルの処理
         private void txt_dolvl13_Leave(object sender, EventArgs e)
         {
-            Int32 data = parent_form.vol_change(txt_dolvl13.Text, 99);
+            Int16 dp = 99;
+            lvl_fp_data_get(ev_md[7], ref dp);
+            Int32 data = parent_form.vol_change(txt_dolvl13.Text, dp);
             txt_evlvl_check(ev_md[7], ref data);
-            txt_dolvl13.Text = parent_form.text_change((Int16)data, 99);
+            txt_dolvl13.Text = parent_form.text_32bit_change(data, dp);
 
             parent_form.Para_Rang_Label("");
         }
