@@ -565,9 +565,11 @@ namespace priroza
         {
             // Level values are parsed and checked against the limits for the event's current mode,
             // then written back in normalized form. The range hint is cleared when focus leaves.
-            int value = parent_form.vol_change(txt_evlvl1.Text, 99);
+            //コンバータ，電力調整器の場合、小数点1位表示とする。
+            Int16 point = (Int16)((((op & MODEL_SRP30) == MODEL_SRP30) && ev_md[eve.EV1] > 6 && ev_md[eve.EV1] <= 10) ? 1 : 99);
+            int value = parent_form.vol_change(txt_evlvl1.Text, point);
             txt_evlvl_check(ev_md[eve.EV1], ref value);
-            txt_evlvl1.Text = parent_form.text_change((short)value, 99);
+            txt_evlvl1.Text = parent_form.text_change((short)value, point);
             
             parent_form.Para_Rang_Label("");
         }
@@ -586,9 +588,11 @@ namespace priroza
         *****************************/
         private void txt_evlvl2_Leave(object sender, EventArgs e)
         {
-            int value = parent_form.vol_change(txt_evlvl2.Text, 99);
+            //コンバータ，電力調整器の場合、小数点1位表示とする。
+            Int16 point = (Int16)((((op & MODEL_SRP30) == MODEL_SRP30) && ev_md[eve.EV2] > 6 && ev_md[eve.EV2] <= 10) ? 1 : 99);
+            int value = parent_form.vol_change(txt_evlvl2.Text, point);
             txt_evlvl_check(ev_md[eve.EV2], ref value);
-            txt_evlvl2.Text = parent_form.text_change((short)value, 99);
+            txt_evlvl2.Text = parent_form.text_change((short)value, point);
 
             parent_form.Para_Rang_Label("");
         }
@@ -605,9 +609,11 @@ namespace priroza
         *****************************/
         private void txt_evlvl3_Leave(object sender, EventArgs e)
         {
-            int value = parent_form.vol_change(txt_evlvl3.Text, 99);
+            //コンバータ，電力調整器の場合、小数点1位表示とする。
+            Int16 point = (Int16)((((op & MODEL_SRP30) == MODEL_SRP30) && ev_md[eve.EV3] > 6 && ev_md[eve.EV3] <= 10) ? 1 : 99);
+            int value = parent_form.vol_change(txt_evlvl3.Text, point);
             txt_evlvl_check(ev_md[eve.EV3], ref value);
-            txt_evlvl3.Text = parent_form.text_change((short)value, 99);
+            txt_evlvl3.Text = parent_form.text_change((short)value, point);
 
             parent_form.Para_Rang_Label("");
         }
@@ -624,9 +630,11 @@ namespace priroza
         *****************************/
         private void txt_evlvl4_Leave(object sender, EventArgs e)
         {
-            int value = parent_form.vol_change(txt_evlvl4.Text, 99);
+            //コンバータ，電力調整器の場合、小数点1位表示とする。
+            Int16 point = (Int16)((((op & MODEL_SRP30) == MODEL_SRP30) && ev_md[eve.EV4] > 6 && ev_md[eve.EV4] <= 10) ? 1 : 99);
+            int value = parent_form.vol_change(txt_evlvl4.Text, point);
             txt_evlvl_check(ev_md[eve.EV4], ref value);
-            txt_evlvl4.Text = parent_form.text_change((short)value, 99);
+            txt_evlvl4.Text = parent_form.text_change((short)value, point);
 
             parent_form.Para_Rang_Label("");
         }
