@@ -390,13 +390,13 @@ namespace priroza
 			{
 				cmb_svno.Items.Add(priroza.Properties.Resources.MSG_SV + (i + 1).ToString());
 			}
-			if (rem_flg)
+			if (rem_flg || svno == 4)
 			{
 				cmb_svno.Items.Add("REM");
 			}
 			// svno is read from the device; values 1 to 3 select SV1 to SV3 and 4 selects "REM",
-			// which only exists when rem_flg is set. Any other value gives an index outside the
-			// list and throws.
+			// which is listed when rem_flg is set or the device already has it selected. Any other
+			// value gives an index outside the list and throws.
 			cmb_svno.SelectedIndex = (short)(svno - 1);
 			if(fixno_flg)
 				cmb_svno.Enabled=false;
@@ -412,8 +412,8 @@ namespace priroza
 		private void btn_ok_Click(object sender, EventArgs e)
 		{
 			svno = (short)(cmb_svno.SelectedIndex + 1);
-			// Throws on empty or non-numeric text; the Leave handler range-checks the value but
-			// does not guard the parse.
+			// Throws on empty or non-numeric text; the Leave handler range-checks the value and
+			// restores the previous pattern when the text is not a number.
 			str_ptn = (short)int.Parse(txt_str_ptn.Text);
 			
 			run_chk = rdo_run.Checked;
@@ -494,7 +494,9 @@ namespace priroza
 		/// <param name="e">イベント</param>
 		private void txt_str_ptn_Leave(object sender, EventArgs e)
 		{
-			int tmp_int = int.Parse(txt_str_ptn.Text);
+			int tmp_int;
+			if(!int.TryParse(txt_str_ptn.Text, out tmp_int))
+				tmp_int = str_ptn;
 			// Clamps the start pattern to 1..ptn_cnt; ptn_cnt is only read when program operation
 			// is available, and stays 0 otherwise.
 			parent_form.vol_check(ref tmp_int, 1, (int)ptn_cnt);

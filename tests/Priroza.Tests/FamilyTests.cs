@@ -89,6 +89,25 @@ namespace priroza.Tests
 			Ui.Modal( () => btn.PerformClick(), acts );
 		}
 
+		/// <summary>MR33 CONTROLLER opens on SV No REM read from a unit that is not offered REM.</summary>
+		[Fact]
+		public void Mr33ControllerOpensOnRemoteSv()
+		{
+			var main = App.Open();
+			try {
+				App.SetReg( main, 10, 794, 2 );
+				App.SetReg( main, 10, 262, 4 );
+				string shown = null;
+				Press( main, 9, "CONTROLLER", f => { shown = f.Controls.Find( "cmb_svno", true ).Select( c => c.Text ).FirstOrDefault(); f.Close(); } );
+				Assert.Equal( "REM", shown );
+			}
+			finally {
+				App.SetReg( main, 10, 794, 1 );
+				App.SetReg( main, 10, 262, 1 );
+				App.Close( main );
+			}
+		}
+
 		/// <summary>
 		/// RANGE opens on a range code outside the families' old one-code lists, and OK writes the
 		/// code chosen (FP30 shows its range read-only, so 7 stays).
