@@ -691,7 +691,7 @@ namespace priroza
 
                     // Three characters "d:d" get a leading zero and a trailing zero: "5:3" becomes
                     // "05:30" with keta 0.
-                    if (keta == 0) { str = "0" + str; str = str.Insert(3, "0"); }
+                    if (keta == 0) { str = "0" + str; str = str.Insert(4, "0"); }
                     else { str = "00" + str; str = str.Insert(4, "0"); }
                 }
                 else

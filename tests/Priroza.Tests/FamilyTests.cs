@@ -176,7 +176,7 @@ namespace priroza.Tests
 			finally { App.Close( main ); }
 		}
 
-		/// <summary>MR13/MR33_PROG write a step SV typed into MR33_Pattern and left with Tab.</summary>
+		/// <summary>MR13/MR33_PROG write a step SV and time ("5:3" is 05:30) typed into MR33_Pattern and left with Tab.</summary>
 		[Theory]
 		[InlineData( 8 )] [InlineData( 9 )]
 		public void Mr33PatternEditorSavesAStep( int inx )
@@ -193,10 +193,14 @@ namespace priroza.Tests
 						grid.CurrentCell = grid[0, 0];
 						grid.BeginEdit( true );
 						grid.EditingControl.Text = "250";
+						grid.CurrentCell = grid[1, 0];
+						grid.BeginEdit( true );
+						grid.EditingControl.Text = "5:3";
 						f.SelectNextControl( grid, true, true, false, true );
 						Ui.Press( f, "OK" );
 					} );
 				Assert.Equal( 250, App.Reg( main, (short)( inx + 1 ), 2208 ) );
+				Assert.Equal( 0x0530, App.Reg( main, (short)( inx + 1 ), 2209 ) );
 			}
 			finally { App.Close( main ); }
 		}
