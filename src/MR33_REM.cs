@@ -188,6 +188,13 @@ namespace priroza
 
             ComExec(0, true);
 
+            // Without a remote channel from the device there is nothing to show, so the dialog closes.
+            if (rem_ch < 1)
+            {
+                this.BeginInvoke(new MethodInvoker(this.Close));
+                return;
+            }
+
             //PID No.
             for (int i = 0; i < 3; i++)
             {
