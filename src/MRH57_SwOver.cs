@@ -604,6 +604,7 @@ namespace priroza
                 {
                     scl2 = scl1;
                     sch2 = sch1;
+                    scl_chk();
                 }
             }
 
@@ -909,7 +910,7 @@ namespace priroza
 
             if (flg)
             {
-                txt_insch.Text = parent_form.text_change((short)vol, (short)cmb_dp.SelectedValue);
+                txt_insch.Text = parent_form.text_change(sch2, (short)cmb_dp.SelectedValue);
             }
             else
             {
