@@ -823,7 +823,7 @@ namespace priroza
                 }
             }
 
-            if (keta == 1)
+            if (keta == 1 || (flg == 0 && time >= 6000))
             {
                 tim = new char[] { '0', '0', '0', '0', '0', '0' };
             }
@@ -1159,7 +1159,11 @@ namespace priroza
             {
                 int vol;
 
-                float f_vol = float.Parse(str);
+                float f_vol;
+                if (!float.TryParse(str, out f_vol))
+                {
+                    return true;
+                }
                 vol = dsp_dp_change(f_vol, dp);
                 
                 if ((vol < min) ||(vol > max))
@@ -1187,6 +1191,7 @@ namespace priroza
                 {
                     if (m_machine_type.Count == 0)
                     {
+                        stop_communication(false);
                         return;
                     }
 

@@ -65,6 +65,13 @@ namespace priroza.Tests
 			var main = App.Open( find: false );
 			try {
 				Ui.Modal( () => Ui.Call( main, "find_machine" ), f => {
+					Ui.Row<NumericUpDown>( f, "From address" ).Value = 9;
+					Ui.Row<NumericUpDown>( f, "To address" ).Value = 5;
+					Ui.Press( f, "Search" );
+					Ui.Press( f, "OK" );
+				} );
+				Assert.True( main.m_com_flg );
+				Ui.Modal( () => Ui.Call( main, "find_machine" ), f => {
 					Ui.Row<NumericUpDown>( f, "To address" ).Value = 4;
 					Ui.Press( f, "Search" );
 					Ui.Press( f, "OK" );
