@@ -356,17 +356,9 @@ namespace priroza
                         {
                             out2_get = 0;
                         }
-                        // OUT2 goes in column 4 when SV is present and in column 3 when it is not.
-                        // This assumes OUT1 is also present. If OUT2 is on without OUT1, column 4
-                        // or 3 does not exist.
-                        if (sv_get_flg)
-                        {
-                            row[4] = out2_get.ToString();
-                        }
-                        else
-                        {
-                            row[3] = out2_get.ToString();
-                        }
+                        // OUT2 is written by column name, so its place follows whichever of SV
+                        // and OUT1 are present.
+                        row["OUT2(%)"] = out2_get.ToString();
                     }
                     dataSet.Tables[0].Rows.Add(row);
                 }
@@ -390,7 +382,7 @@ namespace priroza
 
                     if (out_2_get_flg)
                     {
-                        row[4] = "0.0";
+                        row["OUT2(%)"] = "0.0";
                     }
                 }
                 else
@@ -402,7 +394,7 @@ namespace priroza
 
                     if (out_2_get_flg)
                     {
-                        row[3] = "0.0";
+                        row["OUT2(%)"] = "0.0";
                     }
                 }
 
