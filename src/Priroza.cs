@@ -1223,6 +1223,10 @@ namespace priroza
 			// adds 4, the LRC 2 and CR LF 2: 15 bytes for r_len 0.
 			int em_size = 3 + 11 + 1;//15
 
+			// take out old data
+			serialPort1.DiscardOutBuffer();
+			serialPort1.DiscardInBuffer();
+
 			/// command 作成
 			sndbuf = ":";
 			sndbuf += hex2_chg( (byte)(machine_adr) );
