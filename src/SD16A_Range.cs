@@ -354,9 +354,9 @@ namespace priroza
             dp_yn = (short)cmb_dpyn.SelectedIndex;
             // The shift flag picks column 0 or 1 of the table row. Each column carries its own
             // min, max and decimal point.
-            scl = range_tbl[unit].mnmx[cmb_range.SelectedIndex, dp_yn].min;
-            sch = (short)range_tbl[unit].mnmx[cmb_range.SelectedIndex, dp_yn].max;
-            dp = range_tbl[unit].mnmx[cmb_range.SelectedIndex, dp_yn].dp;
+            scl = range_tbl[cmb_unit.SelectedIndex].mnmx[cmb_range.SelectedIndex, dp_yn].min;
+            sch = (short)range_tbl[cmb_unit.SelectedIndex].mnmx[cmb_range.SelectedIndex, dp_yn].max;
+            dp = range_tbl[cmb_unit.SelectedIndex].mnmx[cmb_range.SelectedIndex, dp_yn].dp;
             txt_scl.Text = parent_form.text_change(scl,dp);
             txt_sch.Text = parent_form.text_change(sch, dp);
             cmb_dp.SelectedIndex = dp;
