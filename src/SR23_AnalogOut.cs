@@ -341,9 +341,15 @@ namespace priroza
                     // a raw word of 0xFFFF reads as -1 and becomes 65535.
                     sc_l1 &= 0x0000FFFF;
                     sc_h1 &= 0x0000FFFF;
-                    sc_l2 &= 0x0000FFFF;
-                    sc_h2 &= 0x0000FFFF;
                 }
+            }
+
+            if ((range2 == 59 ||
+                range2 == 60) &&
+                pv_m != 3)
+            {
+                sc_l2 &= 0x0000FFFF;
+                sc_h2 &= 0x0000FFFF;
             }
 
             // Bits 0xC000 of the option word enable analog output 1, and bits 0x3000 enable output
