@@ -89,6 +89,25 @@ namespace priroza.Tests
 			Ui.Modal( () => btn.PerformClick(), acts );
 		}
 
+		/// <summary>MR33 CONTROLLER opens on SV No REM read from a unit that is not offered REM.</summary>
+		[Fact]
+		public void Mr33ControllerOpensOnRemoteSv()
+		{
+			var main = App.Open();
+			try {
+				App.SetReg( main, 10, 794, 2 );
+				App.SetReg( main, 10, 262, 4 );
+				string shown = null;
+				Press( main, 9, "CONTROLLER", f => { shown = f.Controls.Find( "cmb_svno", true ).Select( c => c.Text ).FirstOrDefault(); f.Close(); } );
+				Assert.Equal( "REM", shown );
+			}
+			finally {
+				App.SetReg( main, 10, 794, 1 );
+				App.SetReg( main, 10, 262, 1 );
+				App.Close( main );
+			}
+		}
+
 		/// <summary>
 		/// RANGE opens on a range code outside the families' old one-code lists, and OK writes the
 		/// code chosen (FP30 shows its range read-only, so 7 stays).
@@ -157,7 +176,7 @@ namespace priroza.Tests
 			finally { App.Close( main ); }
 		}
 
-		/// <summary>MR13/MR33_PROG write a step SV typed into MR33_Pattern and left with Tab.</summary>
+		/// <summary>MR13/MR33_PROG write a step SV and time ("5:3" is 05:30) typed into MR33_Pattern and left with Tab.</summary>
 		[Theory]
 		[InlineData( 8 )] [InlineData( 9 )]
 		public void Mr33PatternEditorSavesAStep( int inx )
@@ -174,10 +193,14 @@ namespace priroza.Tests
 						grid.CurrentCell = grid[0, 0];
 						grid.BeginEdit( true );
 						grid.EditingControl.Text = "250";
+						grid.CurrentCell = grid[1, 0];
+						grid.BeginEdit( true );
+						grid.EditingControl.Text = "5:3";
 						f.SelectNextControl( grid, true, true, false, true );
 						Ui.Press( f, "OK" );
 					} );
 				Assert.Equal( 250, App.Reg( main, (short)( inx + 1 ), 2208 ) );
+				Assert.Equal( 0x0530, App.Reg( main, (short)( inx + 1 ), 2209 ) );
 			}
 			finally { App.Close( main ); }
 		}
