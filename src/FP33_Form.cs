@@ -84,7 +84,7 @@ namespace priroza
 		public const uint REMOP_ON = 0x00100000;       // REM (fp33_REM_Click: bit 20 or 21)
 		public const uint HBOP_ON = 0x00400000;        // HB/CT (fp33_CT_Click: bit 22)
 		public const uint EVOP_ON = 0x04000000;        // EV4 read
-		public const uint MODEL_EHV2ROHS = 0x04000000; // has EV4 (FP33_Default.w_ev's fourth block, Priroza.8.cs lamp 9)
+		public const uint MODEL_EHV2ROHS = 0x04000000; // has EV4 (FP33_Default.w_ev's fourth block, Priroza.Display.cs lamp 9)
 		public const uint MODEL_SRP30 = 0x00000100;    // fp33_RANGE_Click: bit 8 opens SRP30_Range
 
 		public uint m_op_flg;       // options found by Reading
@@ -111,7 +111,7 @@ namespace priroza
 		/// <summary>
 		/// Event mode list. 1..6 are the level modes of the family lists (Hd, Ld, od, id, HA, LA);
 		/// SRP30 adds 7..10 (names not in the code, shown by number); then follow the program
-		/// events of the FP23/MRH57 list (Priroza.3.cs make_MRH57ev_cmb), shifted by those four on
+		/// events of the FP23/MRH57 list (Priroza.GraphTimer_MRH57_SR80.cs make_MRH57ev_cmb), shifted by those four on
 		/// SRP30: the Default forms set EV3 to 13 (ENDS) on FP30 and 17 on SRP30. The second
 		/// argument is false at every call.
 		/// </summary>

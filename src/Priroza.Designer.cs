@@ -3,7 +3,7 @@ namespace priroza
 	partial class Priroza
 	{
 		/// <summary>
-		/// 必要なデザイナ変数です。Dispose は Priroza.5.cs にあります。
+		/// 必要なデザイナ変数です。Dispose は Priroza.Csv_SR90.cs にあります。
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 

@@ -8,7 +8,7 @@ namespace priroza
         /// <summary>
         /// MRM57 button row, in the form of SR23_Button (built by button_row, Priroza.MR33.cs). It
         /// opens the MRM57 dialogs the code holds: MRM57_Controller and the cascade and
-        /// switch-over dialogs of mrm57_CASCADE_Click and mrm57_SWOVER_Click (Priroza.2.cs).
+        /// switch-over dialogs of mrm57_CASCADE_Click and mrm57_SWOVER_Click (Priroza.MRM57_SRM10_MR13.cs).
         /// </summary>
         public void MRM57_Button(int x, int y)
         {

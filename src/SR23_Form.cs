@@ -62,7 +62,7 @@ namespace priroza
 		}
 
 		/// <summary>
-		/// FP23 のイベント/DO モード。0～20 はプログラム調節計 MRH57 の表 (Priroza.3.cs) と同じ番号、
+		/// FP23 のイベント/DO モード。0～20 はプログラム調節計 MRH57 の表 (Priroza.GraphTimer_MRH57_SR80.cs) と同じ番号、
 		/// 21～26 はその続きのタイムシグナル TS3～TS8 (FP23_PROG は TS1～8 を持つ)。
 		/// </summary>
 		public void make_FP23evdo_cmb( ref ComboBox cmb, bool do_flg, short sfb )

@@ -6,7 +6,7 @@ namespace priroza
     /// <summary>
     /// Output settings: auto/manual and the manual output values, as the sibling SRM10_OutPut does
     /// it on the command block this family shares (AT and STBY write 0x184 and 0x186 and read bits
-    /// 0 and 2 of 260, Priroza.6.cs): mode at 389 (0x185), manual outputs 1 and 2 at 386 and 387
+    /// 0 and 2 of 260, Priroza.FP33_SR23_SD24.cs): mode at 389 (0x185), manual outputs 1 and 2 at 386 and 387
     /// (0x182/0x183, 0.1 %), present outputs read at 258 (0x102), manual shown by bit 1 of 260.
     /// Output 2 with option bit 0; read-only while AT or STBY is on.
     /// </summary>

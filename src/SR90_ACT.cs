@@ -7,7 +7,7 @@ namespace priroza
 	/// Control action setting of SR90. SR90 has no action registers of its own in the code, so
 	/// this follows SR23 (SR23_Default.cs w_act): 1536 the action, 1537 the output-1 cycle, and
 	/// 1540 the output-2 cycle (SR23 writes it with its second output), shown when option bit 0
-	/// marks an OUT2 (the CSV writer in Priroza.5.cs and SRM10_OutPut.cs, the SR90 OUT dialog,
+	/// marks an OUT2 (the CSV writer in Priroza.Csv_SR90.cs and SRM10_OutPut.cs, the SR90 OUT dialog,
 	/// test that bit). "DA" is the direct-action name of make_SR80di_cmb.
 	/// </summary>
 	public class SR90_ACT : BaseSetForm

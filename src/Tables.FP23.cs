@@ -3,7 +3,7 @@ namespace priroza
 	public partial class Priroza
 	{
 		/// <summary>
-		/// FP23 の設定ボタン。順と数は FP23_Button (Priroza.4.cs) のクリック関数の配列と同じ。
+		/// FP23 の設定ボタン。順と数は FP23_Button (Priroza.SR80_MDM57_FP23_Ini.cs) のクリック関数の配列と同じ。
 		/// 条件ビット: DO2 は DO6～13 のオプション 0x600 (FP23_DO2 の OP_DIO/OP_DO)、ANA は 0xf000、CT は 0x30000
 		/// (各ハンドラの判定)、SERVO は 0xc0000000 の両方 (FP23_Button の判定)。
 		/// </summary>

@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// Option bits (m_op_flg) of the SR and MR models, as SRM10 and MR13 test them (Priroza.2.cs).
+	/// Option bits (m_op_flg) of the SR and MR models, as SRM10 and MR13 test them (Priroza.MRM57_SRM10_MR13.cs).
 	/// Where they come from: DAT_EV 0x01000000 is the event option of MR13's sibling MR33 (the
 	/// events past the first three: MR33_PROG.cs:275, MR33_Latch.cs:73); DAT_DI 0x00200000 gates
 	/// MR33's DI at 0x0580 (MR33_DI.cs:33, MR33_Controller.cs:172); DAT_RMELASV 0x00C00000 offers
@@ -18,13 +18,13 @@ namespace priroza
 	}
 
 	/// <summary>
-	/// Option bits of the 57 models that the MRM57 handlers test (Priroza.2.cs), read off the same
-	/// rules written with numbers for MRH57 in Priroza.3.cs: DIM_JJ_VJ | DIM_VV is 0x18000000 (ROT1
-	/// left out when either bit is set, Priroza.3.cs:828 = Priroza.2.cs:126; which name holds
+	/// Option bits of the 57 models that the MRM57 handlers test (Priroza.MRM57_SRM10_MR13.cs), read off the same
+	/// rules written with numbers for MRH57 in Priroza.GraphTimer_MRH57_SR80.cs: DIM_JJ_VJ | DIM_VV is 0x18000000 (ROT1
+	/// left out when either bit is set, Priroza.GraphTimer_MRH57_SR80.cs:828 = Priroza.MRM57_SRM10_MR13.cs:126; which name holds
 	/// which bit the code does not say); DIM_PRO_1_4 is 0x200 (entries 11 on need it,
-	/// Priroza.3.cs:834 = Priroza.2.cs:133, also MRH57_Controller.cs:487 for the program); the
+	/// Priroza.GraphTimer_MRH57_SR80.cs:834 = Priroza.MRM57_SRM10_MR13.cs:133, also MRH57_Controller.cs:487 for the program); the
 	/// code only tests the union of DIM_PRO_1P..4P, which is both bits of 0xA0000000
-	/// (Priroza.3.cs:835 = Priroza.2.cs:137), so each stands for that pair. DIM_CEL_CRAS,
+	/// (Priroza.GraphTimer_MRH57_SR80.cs:835 = Priroza.MRM57_SRM10_MR13.cs:137), so each stands for that pair. DIM_CEL_CRAS,
 	/// DIM_CEL_PV1 and DIM_CEL_PV2 (voltage tables for the cascade and switch-over inputs) have no
 	/// value anywhere in the code: 0 keeps the C/F tables, as mrh57_CASCADE_Click and
 	/// mrh57_SWOVER_Click always pass.
@@ -46,7 +46,7 @@ namespace priroza
 	public partial class Priroza
 	{
 		/// <summary>
-		/// MR13 buttons, in the order of the handler array of MR13_Button (Priroza.2.cs). EV1..EV3,
+		/// MR13 buttons, in the order of the handler array of MR13_Button (Priroza.MRM57_SRM10_MR13.cs). EV1..EV3,
 		/// DI and REM take the Md bit their handlers test; CONTROLLER and PROG (shown on unit 1
 		/// only) and the program PIDs take MR33's program option 0x00010000 (MR33_Controller.cs:191
 		/// reads the start pattern with it, MR33_DI.cs:180 offers HoLd/Adv with it).

@@ -3,7 +3,7 @@ namespace priroza
 	public partial class Priroza
 	{
 		/// <summary>
-		/// MRH57 buttons, in the order of the handler array of MRH57_Button (Priroza.3.cs). Entries
+		/// MRH57 buttons, in the order of the handler array of MRH57_Button (Priroza.GraphTimer_MRH57_SR80.cs). Entries
 		/// 2, 9, 11, 14 and 15 are tested there against masks of the option flags, not by a shared bit:
 		/// - FIX (2) and CASCADE (14): 0xA0000000, compared with flg &amp; 0xA0000000, so FIX is hidden
 		///   and CASCADE shown when both bits are set: the models whose SV No. cannot be changed

@@ -3,7 +3,7 @@ namespace priroza
     public partial class Priroza
     {
         /// <summary>
-        /// SD24 buttons, in the order and number of the handler array in sd24_Button (Priroza.6.cs).
+        /// SD24 buttons, in the order and number of the handler array in sd24_Button (Priroza.FP33_SR23_SD24.cs).
         /// No SD24 handler tests an option bit, so every button is shown.
         /// </summary>
         sd16a_btn_tbl[] sd24_btn_info = {

@@ -3,7 +3,7 @@ namespace priroza
     public partial class Priroza
     {
         /// <summary>
-        /// SR23 buttons, in the order and number of the handler array in SR23_Button (Priroza.6.cs).
+        /// SR23 buttons, in the order and number of the handler array in SR23_Button (Priroza.FP33_SR23_SD24.cs).
         /// Option bits: ANA 0xf000 (sr23_ANA_Click's test), SERVO both of 0xc0000000 (SR23_Button's
         /// rule for entry 19). Where the handler has no test, the SR23 code's own test of that group:
         /// DO2 0x600 (SR23_DO2's OP_DIO/OP_DO), REM 0x1c0000 (SR23_Default.w_rem and the REM entry of

@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// SR80 and SR80A range tables for SR80_Range (sr80_RANGE_Click in Priroza.4.cs picks one by
+	/// SR80 and SR80A range tables for SR80_Range (sr80_RANGE_Click in Priroza.SR80_MDM57_FP23_Ini.cs picks one by
 	/// the input-type bits). Rows show range codes, built by sr90_codes/sr90_rows
 	/// (Tables.SR90.cs): thermocouple, RTD, mV in the code groups 1-16, 31-35, 71-74, and the
 	/// mA and V inputs from 81.

@@ -3,7 +3,7 @@ namespace priroza
 	public partial class Priroza
 	{
 		/// <summary>
-		/// SR80 buttons, in the order of the handler array of SR80_Button (Priroza.3.cs); entry 20
+		/// SR80 buttons, in the order of the handler array of SR80_Button (Priroza.GraphTimer_MRH57_SR80.cs); entry 20
 		/// (SQPM) is shown for type names ending in "A" only, by SR80_Button itself, and entry 21
 		/// (TYPE, the option-code dialog) opens for those only (sr80_TYPE_Click). Options from the
 		/// family's own tests: 0x00060000 remote (the "REM" DI function of make_SR80di_cmb and

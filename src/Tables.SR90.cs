@@ -7,7 +7,7 @@ namespace priroza
 	/// </summary>
 	public partial class Priroza
 	{
-		// Same order and count as the handler array in SR90_Button (Priroza.5.cs). CT needs a
+		// Same order and count as the handler array in SR90_Button (Priroza.Csv_SR90.cs). CT needs a
 		// heater break option: the bits 0x600000 that make_SR90ev_cmb asks of its "Hb" event.
 		private sd16a_btn_tbl[] sr90_btn_info = {
 			new sd16a_btn_tbl( "SV" ),

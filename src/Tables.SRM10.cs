@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// Register addresses of the ComMode toggles in Priroza.2.cs (SRM10 AT/STBY/REMSV, MR13 AT).
+	/// Register addresses of the ComMode toggles in Priroza.MRM57_SRM10_MR13.cs (SRM10 AT/STBY/REMSV, MR13 AT).
 	/// The status word is 0x0104 (260): SRM10_OutPut.cs reads it as the sequence monitor, and the
 	/// SR80/SR90 toggles read their AT (bit 0x01), STBY (0x04) and remote (0x08) bits there.
 	/// The commands are written where those families write the same bits: AT at 0x0184
