@@ -4,7 +4,7 @@ namespace priroza
 {
 	/// <summary>
 	/// SRS10A DI function setting: one row per entry of the dido_info the DI button builds (DI1..DI4
-	/// at 0x0580..0x0583). Rule 1: neither first-commit candidate is this dialog. MR33_DI (which
+	/// at 0x0580..0x0583). Neither MR33_DI nor FP93_DIDO is this dialog. MR33_DI (which
 	/// loads through SRS10A_DI_Load) keeps one DI of MR33 with the unit in the high byte of 1408
 	/// and takes no dido_info; FP93_DIDO takes the dido_info but fills FP93's DI/DO lists and locks
 	/// on bit 0 of 260, which is the SRS10A AT bit (srs10a_AT_Click). The function codes are the
