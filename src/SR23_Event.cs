@@ -7,8 +7,8 @@ using priroza.Properties;
 namespace priroza
 {
     /// <summary>
-    /// Event settings EV1..EV3: blocks of eight words from 1280 (SR23_Default.w_ev), in the layout the
-    /// first-commit SR23_DO2 reads and writes for DO6..13 from 1344: +0 mode word (CH in the high byte,
+    /// Event settings EV1..EV3: blocks of eight words from 1280 (SR23_Default.w_ev), in the layout
+    /// SR23_DO2 reads and writes for DO6..13 from 1344: +0 mode word (CH in the high byte,
     /// mode in the low byte), +1 level, +2 differential, +3 wait, +4 delay, +5 output action,
     /// +6 standby. Reading and writing go as in SR23_DO2 (PV scale and PV mode, the unsigned ranges
     /// 59/60, no writes while 260 bit 0 is on, only the mode word for another CH), with SR23_Form's

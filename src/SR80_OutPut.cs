@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// SR80 output dialog. The first-commit SRM10_OutPut is this dialog (its designer names it
+	/// SR80 output dialog. It shares its layout with SRM10_OutPut (whose designer names it
 	/// "SR80_OutPut", reads SR80_OutPut's resources and loads through SR90_OutPut_Load), so this
 	/// name only opens that form.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// SR90 output dialog. The first-commit SRM10_OutPut is this dialog (it loads through
+	/// SR90 output dialog. It shares its layout with SRM10_OutPut (which loads through
 	/// SR90_OutPut_Load), so this name only opens that form.
 	/// </summary>
 	public class SR90_OutPut : SRM10_OutPut

@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// SRM10 latch release. The first-commit MR33_Latch is this dialog (latch state read at 269,
+	/// SRM10 latch release. It shares its layout with MR33_Latch (latch state read at 269,
 	/// release written at 408), as for SD16A_Latch and SRS10A_Latch, so this name only opens that form.
 	/// </summary>
 	public class SRM10_Latch : MR33_Latch

@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// SRM10 range setting. The first-commit SD16A_Range is this dialog (it takes the C/F pair of
+	/// SRM10 range setting. It shares its layout with SD16A_Range (it takes the C/F pair of
 	/// range_set_tbl that srm10_RANGE_Click builds, as sr90_RANGE_Click passes it, and reads and
 	/// writes the range block 0x0704..0x070A for these models), so this name only opens that form.
 	/// </summary>

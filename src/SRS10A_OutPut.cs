@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// SRS10A output dialog. The first-commit SRM10_OutPut is this dialog (the manual/auto output
+	/// SRS10A output dialog. It shares its layout with SRM10_OutPut (the manual/auto output
 	/// of the 0x01xx block: state 0x0104, mode 0x0185, values 0x0182/0x0183, the block whose AT
 	/// srs10a_AT_Click toggles at 0x0104/0x0184), so this name only opens that form.
 	/// </summary>

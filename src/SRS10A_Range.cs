@@ -1,7 +1,7 @@
 namespace priroza
 {
 	/// <summary>
-	/// SRS10A range setting. The first-commit SD16A_Range is this dialog (it takes the same two
+	/// SRS10A range setting. It shares its layout with SD16A_Range (it takes the same two
 	/// range_set_tbl entries from the button handler, and sr90_RANGE_Click opens it directly; for
 	/// SRS models it reads and writes the range block 0x0704..0x070A), so this name only opens that
 	/// form.
