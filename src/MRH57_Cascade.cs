@@ -2,7 +2,7 @@ namespace priroza
 {
 	/// <summary>
 	/// MRH57 cascade settings. MRM57_Cascade is this dialog (the same constructor and range sets;
-	/// the second input 1856.. that MRH57_SwOver.cs:69 reads, and the cascade scale 809/810 of
+	/// the second input 1856.. that MRH57_SwOver.Reading reads, and the cascade scale 809/810 of
 	/// SR23_Default.cs w_cas), so this name
 	/// only opens that form.
 	/// </summary>

@@ -4,8 +4,8 @@ using System.Windows.Forms;
 namespace priroza
 {
 	/// <summary>
-	/// MRH57 events EV1..EV3, and EV4..EV6 with option 0x01000000 (the gate of MR33_Latch.cs:73,
-	/// the MRH57 latch dialog, and of MR33_PROG.cs:275). The MRH57 code names no event registers, so
+	/// MRH57 events EV1..EV3, and EV4..EV6 with option 0x01000000 (the gate of MR33_Latch.SD16A_AL_Load,
+	/// the MRH57 latch dialog, and of MR33_PROG.Reading). The MRH57 code names no event registers, so
 	/// this follows SR23 (SR23_Default.cs w_ev, SR23_DO2.cs Reading) as SRS10A_Event does: EV n is
 	/// the block at 1280 + 8n with the mode word (channel in the high byte, as SR23_DO2 and MR33_PROG
 	/// read it; mode from make_MRH57ev_cmb in the low byte), level, differential, delay count and

@@ -5,12 +5,12 @@ namespace priroza
 {
 	/// <summary>
 	/// MRH57 output: auto/manual and the manual outputs, on the 0x01xx block MRH57 has (its AT is
-	/// bit 0 of 0x0104, written at 0x0184, mrh57_AT_Click Priroza.GraphTimer_MRH57_SR80.cs:615). The registers are those
+	/// bit 0 of 0x0104, written at 0x0184, mrh57_AT_Click in Priroza.GraphTimer_MRH57_SR80.cs). The registers are those
 	/// of SRM10_OutPut: state 0x0104 (bit 1 manual; bits 0/2 running lock the
 	/// dialog), outputs 0x0102/0x0103 in tenths of a percent, mode 0x0185 (0 auto, 1 manual) written
 	/// first, then the manual outputs 0x0182/0x0183, the second with option bit 0. That form
 	/// is not this dialog: it indexes four PID slots by the SV No. 384 (MRH57 has nine,
-	/// MRH57_Controller.cs:768) and reads the output type from option bits that mean the input
+	/// MRH57_Controller.FP93_Controller_Load) and reads the output type from option bits that mean the input
 	/// mode on MRH57 (0xA0000000/0xC0000000, MRH57_Button).
 	/// </summary>
 	public class MRH57_OutPut : BaseSetForm

@@ -3,11 +3,11 @@ namespace priroza
 	/// <summary>
 	/// Option bits (m_op_flg) of the SR and MR models, as SRM10 and MR13 test them (Priroza.MRM57_SRM10_MR13.cs).
 	/// Where they come from: DAT_EV 0x01000000 is the event option of MR13's sibling MR33 (the
-	/// events past the first three: MR33_PROG.cs:275, MR33_Latch.cs:73); DAT_DI 0x00200000 gates
-	/// MR33's DI at 0x0580 (MR33_DI.cs:33, MR33_Controller.cs:172); DAT_RMELASV 0x00C00000 offers
-	/// MR33's remote SV (MR33_Controller.cs:99, MR33_PROG.cs:282); DAT_EKNLR_2 (SRM10's PVSo, RMSo
+	/// events past the first three: MR33_PROG.Reading, MR33_Latch.SD16A_AL_Load); DAT_DI 0x00200000 gates
+	/// MR33's DI at 0x0580 (MR33_DI.Reading, MR33_Controller.Reading); DAT_RMELASV 0x00C00000 offers
+	/// MR33's remote SV (MR33_Controller.Reading, MR33_PROG.Reading); DAT_EKNLR_2 (SRM10's PVSo, RMSo
 	/// and REM events) is that same remote input, the bits that leave SRM10 three DIs instead of
-	/// five (SRM10_OutPut.cs:216).
+	/// five (SRM10_OutPut.Reading).
 	/// </summary>
 	public enum Md : uint
 	{
@@ -20,11 +20,11 @@ namespace priroza
 	/// <summary>
 	/// Option bits of the 57 models that the MRM57 handlers test (Priroza.MRM57_SRM10_MR13.cs), read off the same
 	/// rules written with numbers for MRH57 in Priroza.GraphTimer_MRH57_SR80.cs: DIM_JJ_VJ | DIM_VV is 0x18000000 (ROT1
-	/// left out when either bit is set, Priroza.GraphTimer_MRH57_SR80.cs:828 = Priroza.MRM57_SRM10_MR13.cs:126; which name holds
+	/// left out when either bit is set, make_MRH57ev_cmb = make_MRM57ev_cmb; which name holds
 	/// which bit the code does not say); DIM_PRO_1_4 is 0x200 (entries 11 on need it,
-	/// Priroza.GraphTimer_MRH57_SR80.cs:834 = Priroza.MRM57_SRM10_MR13.cs:133, also MRH57_Controller.cs:487 for the program); the
+	/// make_MRH57ev_cmb = make_MRM57ev_cmb, also MRH57_Controller.Reading for the program); the
 	/// code only tests the union of DIM_PRO_1P..4P, which is both bits of 0xA0000000
-	/// (Priroza.GraphTimer_MRH57_SR80.cs:835 = Priroza.MRM57_SRM10_MR13.cs:137), so each stands for that pair. DIM_CEL_CRAS,
+	/// (make_MRH57ev_cmb = make_MRM57ev_cmb), so each stands for that pair. DIM_CEL_CRAS,
 	/// DIM_CEL_PV1 and DIM_CEL_PV2 (voltage tables for the cascade and switch-over inputs) have no
 	/// value anywhere in the code: 0 keeps the C/F tables, as mrh57_CASCADE_Click and
 	/// mrh57_SWOVER_Click always pass.
@@ -48,8 +48,8 @@ namespace priroza
 		/// <summary>
 		/// MR13 buttons, in the order of the handler array of MR13_Button (Priroza.MRM57_SRM10_MR13.cs). EV1..EV3,
 		/// DI and REM take the Md bit their handlers test; CONTROLLER and PROG (shown on unit 1
-		/// only) and the program PIDs take MR33's program option 0x00010000 (MR33_Controller.cs:191
-		/// reads the start pattern with it, MR33_DI.cs:180 offers HoLd/Adv with it).
+		/// only) and the program PIDs take MR33's program option 0x00010000 (MR33_Controller.Reading
+		/// reads the start pattern with it, MR33_DI.make_mr33di_cmb offers HoLd/Adv with it).
 		/// </summary>
 		sd16a_btn_tbl[] mr13_btn_info = {
 			new sd16a_btn_tbl( 0x00010000, "CONTROLLER" ),
