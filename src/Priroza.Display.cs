@@ -19,7 +19,7 @@ namespace priroza
         //2012/02/13  スマートメーター対応
         //2012/04/23  フォント変更
         //2014/08/26  SDD個所
-        public void Gparh_Disp(int x, int y,int inx){
+        public void Graph_Disp(int x, int y,int inx){
 
             /******chart set******/
             //PV用チャートエリア

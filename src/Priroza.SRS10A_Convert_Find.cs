@@ -1401,7 +1401,7 @@ namespace priroza
             //Gparh表示
             if (m_machine_type[m_sel_index].m_type_name != "MDM57")
             {
-                Gparh_Disp(x_point, y_point, inx);
+                Graph_Disp(x_point, y_point, inx);
             }
 
             return;
