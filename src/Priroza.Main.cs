@@ -71,7 +71,7 @@ namespace priroza
 			this.treeMachineView.AfterSelect += new TreeViewEventHandler( treeMachineView_AfterSelect );
 			this.FormClosing += new FormClosingEventHandler( Priroza_FormClosing );
 
-			IniFailRead();
+			IniFileRead();
 			IniTypeRead();
 			FindMachineDisp();
 			start_communication();
@@ -489,7 +489,7 @@ namespace priroza
 				return;
 			}
 			m_acc_lock &= ~3;
-			IniFailWrite( 1 );
+			IniFileWrite( 1 );
 			treeMachineView.SelectedNode = null;
 			treeMachineView.SelectedNode = treeMachineView.Nodes[0];
 		}
@@ -507,7 +507,7 @@ namespace priroza
 		private void acc_csl_set()
 		{
 			m_acc_lock |= 3;
-			IniFailWrite( 1 );
+			IniFileWrite( 1 );
 			if( acc_csl_btn != null ) {
 				acc_csl_btn.Enabled = false;
 			}

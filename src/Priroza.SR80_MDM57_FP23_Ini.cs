@@ -836,7 +836,7 @@ namespace priroza {
 			make_cmb(ref cmb,pmode_cmd_mode);
 		}
 
-		public void IniFailRead() {
+		public void IniFileRead() {
 			clsIni.SetFileName("");
 
 			// The third argument is used when a key is absent. int.Parse and byte.Parse throw on a
@@ -844,7 +844,7 @@ namespace priroza {
 			m_com_delay = int.Parse(clsIni.GetIniString("Priroza", "delay", "20"));
 			m_com_bps = int.Parse(clsIni.GetIniString("Priroza", "bps", "2"));
 			m_com_port = int.Parse(clsIni.GetIniString("Priroza", "port", "0"));
-			// The key is spelled "party" here and in IniFailWrite, and the two must match.
+			// The key is spelled "party" here and in IniFileWrite, and the two must match.
 			m_com_parity = int.Parse(clsIni.GetIniString("Priroza", "party", "0"));
 			m_com_stop = int.Parse(clsIni.GetIniString("Priroza", "stop", "0"));
 			m_com_byte = int.Parse(clsIni.GetIniString("Priroza", "byte", "0"));
@@ -873,7 +873,7 @@ namespace priroza {
 		/// password 0 saves the link and logging settings, password 1 saves only the lock value,
 		/// and any other value saves only the three password strings.
 		/// </summary>
-		public void IniFailWrite(short password=0) {
+		public void IniFileWrite(short password=0) {
 			if ( password == 0 ) {
 				clsIni.SetIniString("Priroza", "delay", m_com_delay.ToString());
 				clsIni.SetIniString("Priroza", "bps", m_com_bps.ToString());

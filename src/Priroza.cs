@@ -299,7 +299,7 @@ namespace priroza
 			using ( ComSet com = new ComSet( this ) ) {
 				if( com.ShowDialog() == DialogResult.OK ) {
 					//設定終了で、INIファイルに記録を行う。
-					IniFailWrite( 0 );
+					IniFileWrite( 0 );
 				}
 			}
 			GC.Collect();
