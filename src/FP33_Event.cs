@@ -845,7 +845,7 @@ namespace priroza
 
                     // The wait list is grown back to four entries only when it has exactly two.
                     // This keeps repeated calls from adding "2" and "3" twice.
-                    if (cmb_wait1.Items.Count == cmb_value.Event.Twi)
+                    if (cmb_wait1.Items.Count == cmb_value.Event.Two)
                     {
                         cmb_wait1.Items.Add("2");
                         cmb_wait1.Items.Add("3");
@@ -875,7 +875,7 @@ namespace priroza
                         // entry that is gone.
                         if (cmb_wait1.Items.Count == cmb_value.Event.Four)
                         {
-                            if (cmb_wait1.SelectedIndex >= cmb_value.Event.Twi)
+                            if (cmb_wait1.SelectedIndex >= cmb_value.Event.Two)
                             {
                                 cmb_wait1.SelectedIndex = 0;
                             }
@@ -899,7 +899,7 @@ namespace priroza
                     txt_evlvl1.Enabled = true; 
                     txt_evdf1.Enabled = true;
 
-                    if (cmb_wait1.Items.Count == cmb_value.Event.Twi)
+                    if (cmb_wait1.Items.Count == cmb_value.Event.Two)
                     {
                         cmb_wait1.Items.Add("2");
                         cmb_wait1.Items.Add("3");
@@ -924,7 +924,7 @@ namespace priroza
                     {
                         if (cmb_wait1.Items.Count == cmb_value.Event.Four)
                         {
-                            if (cmb_wait1.SelectedIndex >=  cmb_value.Event.Twi)
+                            if (cmb_wait1.SelectedIndex >=  cmb_value.Event.Two)
                             {
                                 cmb_wait1.SelectedIndex = 0;
                             }
@@ -985,7 +985,7 @@ namespace priroza
 
                     // Re-adding only at exactly two entries keeps the list from holding "2" and
                     // "3" twice.
-                    if (cmb_wait2.Items.Count == cmb_value.Event.Twi)
+                    if (cmb_wait2.Items.Count == cmb_value.Event.Two)
                     {
                         cmb_wait2.Items.Add("2");
                         cmb_wait2.Items.Add("3");
@@ -1012,7 +1012,7 @@ namespace priroza
                         // because FUL modes allow only OFF or 1.
                         if (cmb_wait2.Items.Count == cmb_value.Event.Four)
                         {
-                            if (cmb_wait2.SelectedIndex >= cmb_value.Event.Twi)
+                            if (cmb_wait2.SelectedIndex >= cmb_value.Event.Two)
                             {
                                 cmb_wait2.SelectedIndex = 0;
                             }
@@ -1036,7 +1036,7 @@ namespace priroza
                     txt_evlvl2.Enabled = true; 
                     txt_evdf2.Enabled = true;
 
-                    if (cmb_wait2.Items.Count == cmb_value.Event.Twi)
+                    if (cmb_wait2.Items.Count == cmb_value.Event.Two)
                     {
                         cmb_wait2.Items.Add("2");
                         cmb_wait2.Items.Add("3");
@@ -1061,7 +1061,7 @@ namespace priroza
                     {
                         if (cmb_wait2.Items.Count == cmb_value.Event.Four)
                         {
-                            if (cmb_wait2.SelectedIndex >= cmb_value.Event.Twi)
+                            if (cmb_wait2.SelectedIndex >= cmb_value.Event.Two)
                             {
                                 cmb_wait2.SelectedIndex = 0;
                             }
@@ -1117,7 +1117,7 @@ namespace priroza
                     txt_evlvl3.Enabled = true; 
                     txt_evdf3.Enabled = true;
 
-                    if (cmb_wait3.Items.Count == cmb_value.Event.Twi)
+                    if (cmb_wait3.Items.Count == cmb_value.Event.Two)
                     {
                         cmb_wait3.Items.Add("2");
                         cmb_wait3.Items.Add("3");
@@ -1144,7 +1144,7 @@ namespace priroza
                         // because FUL modes allow only OFF or 1.
                         if (cmb_wait3.Items.Count == cmb_value.Event.Four)
                         {
-                            if (cmb_wait3.SelectedIndex >= cmb_value.Event.Twi)
+                            if (cmb_wait3.SelectedIndex >= cmb_value.Event.Two)
                             {
                                 cmb_wait3.SelectedIndex = 0;
                             }
@@ -1166,7 +1166,7 @@ namespace priroza
                     txt_evlvl3.Enabled = true; 
                     txt_evdf3.Enabled = true;
 
-                    if (cmb_wait3.Items.Count == cmb_value.Event.Twi)
+                    if (cmb_wait3.Items.Count == cmb_value.Event.Two)
                     {
                         cmb_wait3.Items.Add("2");
                         cmb_wait3.Items.Add("3");
@@ -1191,7 +1191,7 @@ namespace priroza
                     {
                         if (cmb_wait3.Items.Count == cmb_value.Event.Four)
                         {
-                            if (cmb_wait3.SelectedIndex >= cmb_value.Event.Twi)
+                            if (cmb_wait3.SelectedIndex >= cmb_value.Event.Two)
                             {
                                 cmb_wait3.SelectedIndex = 0;
                             }
@@ -1247,7 +1247,7 @@ namespace priroza
                     txt_evlvl4.Enabled = true; 
                     txt_evdf4.Enabled = true;
 
-                    if (cmb_wait4.Items.Count == cmb_value.Event.Twi)
+                    if (cmb_wait4.Items.Count == cmb_value.Event.Two)
                     {
                         cmb_wait4.Items.Add("2");
                         cmb_wait4.Items.Add("3");
@@ -1274,7 +1274,7 @@ namespace priroza
                         // because FUL modes allow only OFF or 1.
                         if (cmb_wait4.Items.Count == cmb_value.Event.Four)
                         {
-                            if (cmb_wait4.SelectedIndex >= cmb_value.Event.Twi)
+                            if (cmb_wait4.SelectedIndex >= cmb_value.Event.Two)
                             {
                                 cmb_wait4.SelectedIndex = 0;
                             }
@@ -1296,7 +1296,7 @@ namespace priroza
                     txt_evlvl4.Enabled = true; 
                     txt_evdf4.Enabled = true;
 
-                    if (cmb_wait4.Items.Count == cmb_value.Event.Twi)
+                    if (cmb_wait4.Items.Count == cmb_value.Event.Two)
                     {
                         cmb_wait4.Items.Add("2");
                         cmb_wait4.Items.Add("3");
@@ -1321,7 +1321,7 @@ namespace priroza
                     {
                         if (cmb_wait4.Items.Count == cmb_value.Event.Four)
                         {
-                            if (cmb_wait4.SelectedIndex >=  cmb_value.Event.Twi)
+                            if (cmb_wait4.SelectedIndex >=  cmb_value.Event.Two)
                             {
                                 cmb_wait4.SelectedIndex = 0;
                             }

@@ -71,7 +71,7 @@ namespace priroza
 			}
 			public static class Event
 			{
-				public const int Twi = 2, Four = 4;     // wait list "OFF","1" / "OFF","1","2","3"
+				public const int Two = 2, Four = 4;     // wait list "OFF","1" / "OFF","1","2","3"
 			}
 		}
 
