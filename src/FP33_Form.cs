@@ -17,8 +17,8 @@ namespace priroza
 		/// </summary>
 		public static class hcomid
 		{
-			public const short ModelIndex = c.RD;
-			public const short Event = c.WR;
+			public const short ModelIndex = com_job.RD;
+			public const short Event = com_job.WR;
 			public const int DI_Read = 0, DI = 1, Col_DP_1 = 2, SC_H = 3, SV = 4, ev_on_off = 5;
 		}
 

@@ -299,7 +299,7 @@ namespace priroza
 		{
 			// Reading() runs here first, so every flag used below reflects the device before any
 			// control is set.
-			ComExec(c.RD, true);
+			ComExec(com_job.RD, true);
 
 			string lbl_text;
 			//運転情報
@@ -429,7 +429,7 @@ namespace priroza
 			else
 				hld_chk=0;
 
-			ComExec(c.WR, true);
+			ComExec(com_job.WR, true);
 		}
 
 		/// <summary>

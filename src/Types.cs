@@ -235,7 +235,7 @@ namespace priroza
 	/// <summary>
 	/// ComExec の処理種別 (読込み・書込み)
 	/// </summary>
-	public static class c
+	public static class com_job
 	{
 		public const short RD = 0;
 		public const short WR = 1;
