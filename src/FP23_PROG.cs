@@ -831,56 +831,56 @@ namespace priroza
                 // steps of patterns 0 to n-1 end, which is the same layout get_step_index assumes.
                 Int16 step_cnt = 0;
                 /* パターン情報 */
-                for (Int16 ptn_cnyt = 0; ptn_cnyt < this.ptn_cnt; ptn_cnyt++)
+                for (Int16 ptn_inx = 0; ptn_inx < this.ptn_cnt; ptn_inx++)
                 {
                     /* パターン番号指定 */
-                    if (Write_data(2304, (Int16)(ptn_cnyt + 1), true) != 0)
+                    if (Write_data(2304, (Int16)(ptn_inx + 1), true) != 0)
                         return;
                     /* 開始ステップ、終了ステップ、GTメモリ、実行回数、開始SV、その他初期値 */
                     if (Read_data(2306, ref a_cmp_data[0], 9, true) != 0) return;
-                    this.str_step[ptn_cnyt] = (Int16)a_cmp_data[0];
-                    this.end_step[ptn_cnyt] = (Int16)a_cmp_data[1];
+                    this.str_step[ptn_inx] = (Int16)a_cmp_data[0];
+                    this.end_step[ptn_inx] = (Int16)a_cmp_data[1];
                     // Word 2, register 2308, is skipped. It is never read into a field or written
                     // back.
-                    this.exec_cnt[ptn_cnyt] = (Int16)a_cmp_data[3];
-                    this.start_sv[ptn_cnyt] = (Int16)a_cmp_data[4];
-                    this.gua_zone[ptn_cnyt] = (Int16)a_cmp_data[5];
-                    this.gua_time[ptn_cnyt] = (Int16)a_cmp_data[6];
-                    this.pv_start[ptn_cnyt] = (Int16)a_cmp_data[7];
-                    this.rep_sstp[ptn_cnyt] = (Int16)a_cmp_data[8];
-                    this.rep_estp[ptn_cnyt] = (Int16)a_cmp_data[9];
+                    this.exec_cnt[ptn_inx] = (Int16)a_cmp_data[3];
+                    this.start_sv[ptn_inx] = (Int16)a_cmp_data[4];
+                    this.gua_zone[ptn_inx] = (Int16)a_cmp_data[5];
+                    this.gua_time[ptn_inx] = (Int16)a_cmp_data[6];
+                    this.pv_start[ptn_inx] = (Int16)a_cmp_data[7];
+                    this.rep_sstp[ptn_inx] = (Int16)a_cmp_data[8];
+                    this.rep_estp[ptn_inx] = (Int16)a_cmp_data[9];
                     if (Read_data(2316, ref a_cmp_data[0], 0, true) != 0) return;
-                    this.rep_scnt[ptn_cnyt] = (Int16)a_cmp_data[0];
+                    this.rep_scnt[ptn_inx] = (Int16)a_cmp_data[0];
                     /* EV3～1設定値読み込み */
                     if (Read_data(2322, ref a_cmp_data[0], 7, true) != 0) return;
-                    this.ptn_ev1[ptn_cnyt] = (Int16)a_cmp_data[0];
-                    this.ptn_ev2[ptn_cnyt] = (Int16)a_cmp_data[1];
-                    this.ptn_ev3[ptn_cnyt] = (Int16)a_cmp_data[2];
-                    this.ptn_do1[ptn_cnyt] = (Int16)a_cmp_data[3];
-                    this.ptn_do2[ptn_cnyt] = (Int16)a_cmp_data[4];
-                    this.ptn_do3[ptn_cnyt] = (Int16)a_cmp_data[5];
-                    this.ptn_do4[ptn_cnyt] = (Int16)a_cmp_data[6];
-                    this.ptn_do5[ptn_cnyt] = (Int16)a_cmp_data[7];
+                    this.ptn_ev1[ptn_inx] = (Int16)a_cmp_data[0];
+                    this.ptn_ev2[ptn_inx] = (Int16)a_cmp_data[1];
+                    this.ptn_ev3[ptn_inx] = (Int16)a_cmp_data[2];
+                    this.ptn_do1[ptn_inx] = (Int16)a_cmp_data[3];
+                    this.ptn_do2[ptn_inx] = (Int16)a_cmp_data[4];
+                    this.ptn_do3[ptn_inx] = (Int16)a_cmp_data[5];
+                    this.ptn_do4[ptn_inx] = (Int16)a_cmp_data[6];
+                    this.ptn_do5[ptn_inx] = (Int16)a_cmp_data[7];
 
                     // The DO6 to DO9 and DO10 to DO13 blocks exist only with the matching option
                     // bit. Without it the arrays keep their defaults.
                     if ((m_op_flg & OP_DIO) == OP_DIO)
                     {
                         if (Read_data(2330, ref a_cmp_data[0], 3, true) != 0) return;
-                        this.ptn_do6[ptn_cnyt] = (Int16)a_cmp_data[0];
-                        this.ptn_do7[ptn_cnyt] = (Int16)a_cmp_data[1];
-                        this.ptn_do8[ptn_cnyt] = (Int16)a_cmp_data[2];
-                        this.ptn_do9[ptn_cnyt] = (Int16)a_cmp_data[3];
+                        this.ptn_do6[ptn_inx] = (Int16)a_cmp_data[0];
+                        this.ptn_do7[ptn_inx] = (Int16)a_cmp_data[1];
+                        this.ptn_do8[ptn_inx] = (Int16)a_cmp_data[2];
+                        this.ptn_do9[ptn_inx] = (Int16)a_cmp_data[3];
                     }
 
                     if ((m_op_flg & OP_DO) == OP_DO)
                     {
                         if (Read_data(2334, ref a_cmp_data[0], 3, true) != 0)
                             return;
-                        this.ptn_do10[ptn_cnyt] = (Int16)a_cmp_data[0];
-                        this.ptn_do11[ptn_cnyt] = (Int16)a_cmp_data[1];
-                        this.ptn_do12[ptn_cnyt] = (Int16)a_cmp_data[2];
-                        this.ptn_do13[ptn_cnyt] = (Int16)a_cmp_data[3];
+                        this.ptn_do10[ptn_inx] = (Int16)a_cmp_data[0];
+                        this.ptn_do11[ptn_inx] = (Int16)a_cmp_data[1];
+                        this.ptn_do12[ptn_inx] = (Int16)a_cmp_data[2];
+                        this.ptn_do13[ptn_inx] = (Int16)a_cmp_data[3];
                     }
 
                     // In the older layout the time signals belong to the pattern, with index 0 to
@@ -891,48 +891,48 @@ namespace priroza
                         /* TS1～8読み込み */
                         if (Read_data(2338, ref a_cmp_data[0], 7, true) != 0)
                             return;
-                        this.ts1on_st[ptn_cnyt] = (Int16)a_cmp_data[0];
-                        this.ts1of_st[ptn_cnyt] = (Int16)a_cmp_data[1];
-                        this.ts1on_tm[ptn_cnyt] = (Int16)a_cmp_data[2];
-                        this.ts1of_tm[ptn_cnyt] = (Int16)a_cmp_data[3];
-                        this.ts2on_st[ptn_cnyt] = (Int16)a_cmp_data[4];
-                        this.ts2of_st[ptn_cnyt] = (Int16)a_cmp_data[5];
-                        this.ts2on_tm[ptn_cnyt] = (Int16)a_cmp_data[6];
-                        this.ts2of_tm[ptn_cnyt] = (Int16)a_cmp_data[7];
+                        this.ts1on_st[ptn_inx] = (Int16)a_cmp_data[0];
+                        this.ts1of_st[ptn_inx] = (Int16)a_cmp_data[1];
+                        this.ts1on_tm[ptn_inx] = (Int16)a_cmp_data[2];
+                        this.ts1of_tm[ptn_inx] = (Int16)a_cmp_data[3];
+                        this.ts2on_st[ptn_inx] = (Int16)a_cmp_data[4];
+                        this.ts2of_st[ptn_inx] = (Int16)a_cmp_data[5];
+                        this.ts2on_tm[ptn_inx] = (Int16)a_cmp_data[6];
+                        this.ts2of_tm[ptn_inx] = (Int16)a_cmp_data[7];
                         if (Read_data(2346, ref a_cmp_data[0], 7, true) != 0)
                             return;
-                        this.ts3on_st[ptn_cnyt] = (Int16)a_cmp_data[0];
-                        this.ts3of_st[ptn_cnyt] = (Int16)a_cmp_data[1];
-                        this.ts3on_tm[ptn_cnyt] = (Int16)a_cmp_data[2];
-                        this.ts3of_tm[ptn_cnyt] = (Int16)a_cmp_data[3];
-                        this.ts4on_st[ptn_cnyt] = (Int16)a_cmp_data[4];
-                        this.ts4of_st[ptn_cnyt] = (Int16)a_cmp_data[5];
-                        this.ts4on_tm[ptn_cnyt] = (Int16)a_cmp_data[6];
-                        this.ts4of_tm[ptn_cnyt] = (Int16)a_cmp_data[7];
+                        this.ts3on_st[ptn_inx] = (Int16)a_cmp_data[0];
+                        this.ts3of_st[ptn_inx] = (Int16)a_cmp_data[1];
+                        this.ts3on_tm[ptn_inx] = (Int16)a_cmp_data[2];
+                        this.ts3of_tm[ptn_inx] = (Int16)a_cmp_data[3];
+                        this.ts4on_st[ptn_inx] = (Int16)a_cmp_data[4];
+                        this.ts4of_st[ptn_inx] = (Int16)a_cmp_data[5];
+                        this.ts4on_tm[ptn_inx] = (Int16)a_cmp_data[6];
+                        this.ts4of_tm[ptn_inx] = (Int16)a_cmp_data[7];
                         if (Read_data(2354, ref a_cmp_data[0], 7, true) != 0)
                             return;
-                        this.ts5on_st[ptn_cnyt] = (Int16)a_cmp_data[0];
-                        this.ts5of_st[ptn_cnyt] = (Int16)a_cmp_data[1];
-                        this.ts5on_tm[ptn_cnyt] = (Int16)a_cmp_data[2];
-                        this.ts5of_tm[ptn_cnyt] = (Int16)a_cmp_data[3];
-                        this.ts6on_st[ptn_cnyt] = (Int16)a_cmp_data[4];
-                        this.ts6of_st[ptn_cnyt] = (Int16)a_cmp_data[5];
-                        this.ts6on_tm[ptn_cnyt] = (Int16)a_cmp_data[6];
-                        this.ts6of_tm[ptn_cnyt] = (Int16)a_cmp_data[7];
+                        this.ts5on_st[ptn_inx] = (Int16)a_cmp_data[0];
+                        this.ts5of_st[ptn_inx] = (Int16)a_cmp_data[1];
+                        this.ts5on_tm[ptn_inx] = (Int16)a_cmp_data[2];
+                        this.ts5of_tm[ptn_inx] = (Int16)a_cmp_data[3];
+                        this.ts6on_st[ptn_inx] = (Int16)a_cmp_data[4];
+                        this.ts6of_st[ptn_inx] = (Int16)a_cmp_data[5];
+                        this.ts6on_tm[ptn_inx] = (Int16)a_cmp_data[6];
+                        this.ts6of_tm[ptn_inx] = (Int16)a_cmp_data[7];
                         if (Read_data(2362, ref a_cmp_data[0], 7, true) != 0)
                             return;
-                        this.ts7on_st[ptn_cnyt] = (Int16)a_cmp_data[0];
-                        this.ts7of_st[ptn_cnyt] = (Int16)a_cmp_data[1];
-                        this.ts7on_tm[ptn_cnyt] = (Int16)a_cmp_data[2];
-                        this.ts7of_tm[ptn_cnyt] = (Int16)a_cmp_data[3];
-                        this.ts8on_st[ptn_cnyt] = (Int16)a_cmp_data[4];
-                        this.ts8of_st[ptn_cnyt] = (Int16)a_cmp_data[5];
-                        this.ts8on_tm[ptn_cnyt] = (Int16)a_cmp_data[6];
-                        this.ts8of_tm[ptn_cnyt] = (Int16)a_cmp_data[7];
+                        this.ts7on_st[ptn_inx] = (Int16)a_cmp_data[0];
+                        this.ts7of_st[ptn_inx] = (Int16)a_cmp_data[1];
+                        this.ts7on_tm[ptn_inx] = (Int16)a_cmp_data[2];
+                        this.ts7of_tm[ptn_inx] = (Int16)a_cmp_data[3];
+                        this.ts8on_st[ptn_inx] = (Int16)a_cmp_data[4];
+                        this.ts8of_st[ptn_inx] = (Int16)a_cmp_data[5];
+                        this.ts8on_tm[ptn_inx] = (Int16)a_cmp_data[6];
+                        this.ts8of_tm[ptn_inx] = (Int16)a_cmp_data[7];
                     }
 
                     /* S1～150設定値 */
-                    for (int i = 0; i < this.end_step[ptn_cnyt]; i++)
+                    for (int i = 0; i < this.end_step[ptn_inx]; i++)
                     {
                         /* ステップ番号指定 */
                         if (Write_data(2305, (Int16)(i + 1), true) != 0)
@@ -1043,10 +1043,10 @@ namespace priroza
                 /* ステップ0設定 */
                 if (prun_flg[(sub_adr - 1)] == false)
                 {
-                    for (Int16 ptn_cnyt = 0; ptn_cnyt < ptn_cnt; ptn_cnyt++)
+                    for (Int16 ptn_inx = 0; ptn_inx < ptn_cnt; ptn_inx++)
                     {
                         /* パターン番号指定 */
-                        if (Write_data(2304, (Int16)(ptn_cnyt + 1), true) != 0)
+                        if (Write_data(2304, (Int16)(ptn_inx + 1), true) != 0)
                             return;
                         /* 終了ステップ設定 */
                         if (Write_data(2307, (Int16)0, true) != 0) return;
@@ -1054,37 +1054,37 @@ namespace priroza
                     }
                 }
 
-                for (Int16 ptn_cnyt = 0; ptn_cnyt < ptn_cnt; ptn_cnyt++)
+                for (Int16 ptn_inx = 0; ptn_inx < ptn_cnt; ptn_inx++)
                 {
                     /* パターン番号指定 */
-                    if (Write_data(2304, (Int16)(ptn_cnyt + 1), true) != 0)
+                    if (Write_data(2304, (Int16)(ptn_inx + 1), true) != 0)
                         return;
 
                     if (prun_flg[(sub_adr - 1)] == false)
                     {
                         /* 終了ステップ設定 */
-                        if (Write_data(2307, (Int16)this.end_step[ptn_cnyt], true) != 0)
+                        if (Write_data(2307, (Int16)this.end_step[ptn_inx], true) != 0)
                             return;
 
                         Thread.Sleep(2000);
                     }
-                    if (Write_data(2306, (Int16)this.str_step[ptn_cnyt], true) != 0)
+                    if (Write_data(2306, (Int16)this.str_step[ptn_inx], true) != 0)
                         return;
-                    if (Write_data(2309, (Int16)this.exec_cnt[ptn_cnyt], true) != 0)
+                    if (Write_data(2309, (Int16)this.exec_cnt[ptn_inx], true) != 0)
                         return;
-                    if (Write_data(2310, (Int16)this.start_sv[ptn_cnyt], true) != 0)
+                    if (Write_data(2310, (Int16)this.start_sv[ptn_inx], true) != 0)
                         return;
-                    if (Write_data(2311, (Int16)this.gua_zone[ptn_cnyt], true) != 0)
+                    if (Write_data(2311, (Int16)this.gua_zone[ptn_inx], true) != 0)
                         return;
-                    if (Write_data(2312, (Int16)this.gua_time[ptn_cnyt], true) != 0)
+                    if (Write_data(2312, (Int16)this.gua_time[ptn_inx], true) != 0)
                         return;
-                    if (Write_data(2313, (Int16)this.pv_start[ptn_cnyt], true) != 0)
+                    if (Write_data(2313, (Int16)this.pv_start[ptn_inx], true) != 0)
                         return;
-                    if (Write_data(2314, (Int16)this.rep_sstp[ptn_cnyt], true) != 0)
+                    if (Write_data(2314, (Int16)this.rep_sstp[ptn_inx], true) != 0)
                         return;
-                    if (Write_data(2315, (Int16)this.rep_estp[ptn_cnyt], true) != 0)
+                    if (Write_data(2315, (Int16)this.rep_estp[ptn_inx], true) != 0)
                         return;
-                    if (Write_data(2316, (Int16)this.rep_scnt[ptn_cnyt], true) != 0)
+                    if (Write_data(2316, (Int16)this.rep_scnt[ptn_inx], true) != 0)
                         return;
 
                     // ev_exe is set in Reading when bit 0 of register 288 is set on the FP23 path.
@@ -1104,7 +1104,7 @@ namespace priroza
                         if ((ptn_no == (parent_form.m_machine_type[parent_form.m_sel_index].m_sub - 1))
                             && (ev_no >= 1) && (ev_no <= 6))
                         {
-                            if (Write_data(2322, (Int16)this.ptn_ev1[ptn_cnyt],
+                            if (Write_data(2322, (Int16)this.ptn_ev1[ptn_inx],
                                 true) != 0) return;
                         }
                         ptn_no = (Int16)(ev_mode[1] >> 8);
@@ -1112,7 +1112,7 @@ namespace priroza
                         if ((ptn_no == (parent_form.m_machine_type[parent_form.m_sel_index].m_sub - 1))
                             && (ev_no >= 1) && (ev_no <= 6))
                         {
-                            if (Write_data(2323, (Int16)this.ptn_ev2[ptn_cnyt],
+                            if (Write_data(2323, (Int16)this.ptn_ev2[ptn_inx],
                                 true) != 0) return;
                         }
                         ptn_no = (Int16)(ev_mode[2] >> 8);
@@ -1120,7 +1120,7 @@ namespace priroza
                         if ((ptn_no == (parent_form.m_machine_type[parent_form.m_sel_index].m_sub - 1))
                             && (ev_no >= 1) && (ev_no <= 6))
                         {
-                            if (Write_data(2324, (Int16)this.ptn_ev3[ptn_cnyt],
+                            if (Write_data(2324, (Int16)this.ptn_ev3[ptn_inx],
                                 true) != 0) return;
                         }
                         ptn_no = (Int16)(do_mode[0] >> 8);
@@ -1128,7 +1128,7 @@ namespace priroza
                         if ((ptn_no == (parent_form.m_machine_type[parent_form.m_sel_index].m_sub - 1))
                             && (ev_no >= 1) && (ev_no <= 6))
                         {
-                            if (Write_data(2325, (Int16)this.ptn_do1[ptn_cnyt],
+                            if (Write_data(2325, (Int16)this.ptn_do1[ptn_inx],
                                 true) != 0) return;
                         }
                         ptn_no = (Int16)(do_mode[1] >> 8);
@@ -1136,7 +1136,7 @@ namespace priroza
                         if ((ptn_no == (parent_form.m_machine_type[parent_form.m_sel_index].m_sub - 1))
                             && (ev_no >= 1) && (ev_no <= 6))
                         {
-                            if (Write_data(2326, (Int16)this.ptn_do2[ptn_cnyt],
+                            if (Write_data(2326, (Int16)this.ptn_do2[ptn_inx],
                                 true) != 0) return;
                         }
                         ptn_no = (Int16)(do_mode[2] >> 8);
@@ -1144,7 +1144,7 @@ namespace priroza
                         if ((ptn_no == (parent_form.m_machine_type[parent_form.m_sel_index].m_sub - 1))
                             && (ev_no >= 1) && (ev_no <= 6))
                         {
-                            if (Write_data(2327, (Int16)this.ptn_do3[ptn_cnyt],
+                            if (Write_data(2327, (Int16)this.ptn_do3[ptn_inx],
                                 true) != 0) return;
                         }
                         ptn_no = (Int16)(do_mode[3] >> 8);
@@ -1152,7 +1152,7 @@ namespace priroza
                         if ((ptn_no == (parent_form.m_machine_type[parent_form.m_sel_index].m_sub - 1))
                             && (ev_no >= 1) && (ev_no <= 6))
                         {
-                            if (Write_data(2328, (Int16)this.ptn_do4[ptn_cnyt],
+                            if (Write_data(2328, (Int16)this.ptn_do4[ptn_inx],
                                 true) != 0) return;
                         }
                         ptn_no = (Int16)(do_mode[4] >> 8);
@@ -1160,7 +1160,7 @@ namespace priroza
                         if ((ptn_no == (parent_form.m_machine_type[parent_form.m_sel_index].m_sub - 1))
                             && (ev_no >= 1) && (ev_no <= 6))
                         {
-                            if (Write_data(2329, (Int16)this.ptn_do5[ptn_cnyt],
+                            if (Write_data(2329, (Int16)this.ptn_do5[ptn_inx],
                                 true) != 0) return;
                         }
                         if ((m_op_flg & OP_DIO) == OP_DIO)
@@ -1171,7 +1171,7 @@ namespace priroza
                                 && (ev_no >= 1) && (ev_no <= 6))
                             {
                                 if (Write_data(2330,
-                                    (Int16)this.ptn_do6[ptn_cnyt], true) != 0) return;
+                                    (Int16)this.ptn_do6[ptn_inx], true) != 0) return;
                             }
                             ptn_no = (Int16)(do_mode[6] >> 8);
                             ev_no = (Int16)(do_mode[6] & 0x00ff);
@@ -1179,7 +1179,7 @@ namespace priroza
                                 && (ev_no >= 1) && (ev_no <= 6))
                             {
                                 if (Write_data(2331,
-                                    (Int16)this.ptn_do7[ptn_cnyt], true) != 0) return;
+                                    (Int16)this.ptn_do7[ptn_inx], true) != 0) return;
                             }
                             ptn_no = (Int16)(do_mode[7] >> 8);
                             ev_no = (Int16)(do_mode[7] & 0x00ff);
@@ -1187,7 +1187,7 @@ namespace priroza
                                 && (ev_no >= 1) && (ev_no <= 6))
                             {
                                 if (Write_data(2332,
-                                    (Int16)this.ptn_do8[ptn_cnyt], true) != 0) return;
+                                    (Int16)this.ptn_do8[ptn_inx], true) != 0) return;
                             }
                             ptn_no = (Int16)(do_mode[8] >> 8);
                             ev_no = (Int16)(do_mode[8] & 0x00ff);
@@ -1195,7 +1195,7 @@ namespace priroza
                                 && (ev_no >= 1) && (ev_no <= 6))
                             {
                                 if (Write_data(2333,
-                                    (Int16)this.ptn_do9[ptn_cnyt], true) != 0) return;
+                                    (Int16)this.ptn_do9[ptn_inx], true) != 0) return;
                             }
                         }
                         if ((m_op_flg & OP_DO) == OP_DO)
@@ -1206,7 +1206,7 @@ namespace priroza
                                 && (ev_no >= 1) && (ev_no <= 6))
                             {
                                 if (Write_data(2334,
-                                    (Int16)this.ptn_do10[ptn_cnyt], true) != 0) return;
+                                    (Int16)this.ptn_do10[ptn_inx], true) != 0) return;
                             }
                             ptn_no = (Int16)(do_mode[10] >> 8);
                             ev_no = (Int16)(do_mode[10] & 0x00ff);
@@ -1214,7 +1214,7 @@ namespace priroza
                                 && (ev_no >= 1) && (ev_no <= 6))
                             {
                                 if (Write_data(2335,
-                                    (Int16)this.ptn_do11[ptn_cnyt], true) != 0) return;
+                                    (Int16)this.ptn_do11[ptn_inx], true) != 0) return;
                             }
                             ptn_no = (Int16)(do_mode[11] >> 8);
                             ev_no = (Int16)(do_mode[11] & 0x00ff);
@@ -1222,7 +1222,7 @@ namespace priroza
                                 && (ev_no >= 1) && (ev_no <= 6))
                             {
                                 if (Write_data(2336,
-                                    (Int16)this.ptn_do12[ptn_cnyt], true) != 0) return;
+                                    (Int16)this.ptn_do12[ptn_inx], true) != 0) return;
                             }
                             ptn_no = (Int16)(do_mode[12] >> 8);
                             ev_no = (Int16)(do_mode[12] & 0x00ff);
@@ -1230,80 +1230,80 @@ namespace priroza
                                 && (ev_no >= 1) && (ev_no <= 6))
                             {
                                 if (Write_data(2337,
-                                    (Int16)this.ptn_do13[ptn_cnyt], true) != 0) return;
+                                    (Int16)this.ptn_do13[ptn_inx], true) != 0) return;
                             }
                         }
                     }
                     /* TS1～TS8の設定 */
                     if (version_info == 0)
                     {
-                        if (Write_data(2338, (Int16)this.ts1on_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2338, (Int16)this.ts1on_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2339, (Int16)this.ts1of_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2339, (Int16)this.ts1of_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2340, (Int16)this.ts1on_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2340, (Int16)this.ts1on_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2341, (Int16)this.ts1of_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2341, (Int16)this.ts1of_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2342, (Int16)this.ts2on_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2342, (Int16)this.ts2on_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2343, (Int16)this.ts2of_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2343, (Int16)this.ts2of_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2344, (Int16)this.ts2on_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2344, (Int16)this.ts2on_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2345, (Int16)this.ts2of_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2345, (Int16)this.ts2of_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2346, (Int16)this.ts3on_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2346, (Int16)this.ts3on_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2347, (Int16)this.ts3of_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2347, (Int16)this.ts3of_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2348, (Int16)this.ts3on_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2348, (Int16)this.ts3on_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2349, (Int16)this.ts3of_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2349, (Int16)this.ts3of_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2350, (Int16)this.ts4on_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2350, (Int16)this.ts4on_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2351, (Int16)this.ts4of_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2351, (Int16)this.ts4of_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2352, (Int16)this.ts4on_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2352, (Int16)this.ts4on_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2353, (Int16)this.ts4of_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2353, (Int16)this.ts4of_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2354, (Int16)this.ts5on_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2354, (Int16)this.ts5on_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2355, (Int16)this.ts5of_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2355, (Int16)this.ts5of_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2356, (Int16)this.ts5on_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2356, (Int16)this.ts5on_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2357, (Int16)this.ts5of_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2357, (Int16)this.ts5of_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2358, (Int16)this.ts6on_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2358, (Int16)this.ts6on_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2359, (Int16)this.ts6of_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2359, (Int16)this.ts6of_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2360, (Int16)this.ts6on_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2360, (Int16)this.ts6on_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2361, (Int16)this.ts6of_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2361, (Int16)this.ts6of_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2362, (Int16)this.ts7on_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2362, (Int16)this.ts7on_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2363, (Int16)this.ts7of_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2363, (Int16)this.ts7of_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2364, (Int16)this.ts7on_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2364, (Int16)this.ts7on_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2365, (Int16)this.ts7of_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2365, (Int16)this.ts7of_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2366, (Int16)this.ts8on_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2366, (Int16)this.ts8on_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2367, (Int16)this.ts8of_st[ptn_cnyt], true) != 0)
+                        if (Write_data(2367, (Int16)this.ts8of_st[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2368, (Int16)this.ts8on_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2368, (Int16)this.ts8on_tm[ptn_inx], true) != 0)
                             return;
-                        if (Write_data(2369, (Int16)this.ts8of_tm[ptn_cnyt], true) != 0)
+                        if (Write_data(2369, (Int16)this.ts8of_tm[ptn_inx], true) != 0)
                             return;
                     }
                     /* SG設定 */
-                    for (Int16 i = 0; i < end_step[ptn_cnyt]; i++)
+                    for (Int16 i = 0; i < end_step[ptn_inx]; i++)
                     {
                         /* ステップ番号指定 */
                         if (Write_data(2305, (Int16)(i + 1), true) != 0)
