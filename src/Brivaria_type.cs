@@ -55,13 +55,13 @@ namespace priroza
 			// The copy has the same capacity, and records are passed through Add one by one. That
 			// means every copied record comes back with monitoring stopped, whatever the source
 			// held.
-			Brivaria_type new_pared = new Brivaria_type( this.maxsize );
+			Brivaria_type copy = new Brivaria_type( this.maxsize );
 			for(int i=0; i<this.Count; i++ )
 			{
-				new_pared.Add( m_info[i] );
+				copy.Add( m_info[i] );
 			}
 
-			return new_pared;
+			return copy;
 		}
 
         /// <summary>
