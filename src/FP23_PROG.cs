@@ -596,26 +596,26 @@ namespace priroza
             {
                 if ((parent_form.m_machine_type[parent_form.m_sel_index].m_sub) == 1)
                 {
-                    if (Read_data_machine((Int16)(no), 288,
+                    if (Read_data_machine(no, 288,
                     ref a_cmp_data[0], 0, 1) != 0) return;
                     if ((a_cmp_data[0] & 0x1) == 1) prun_flg[0] = true;
                     if (io_mode == parent_form.IOMD_2IN2OUT)
                     {
                         no++;
-                        if (Read_data_machine((Int16)(no), 288,
+                        if (Read_data_machine(no, 288,
                         ref a_cmp_data[0], 0, 2) != 0) return;
                         if ((a_cmp_data[0] & 0x1) == 1) prun_flg[1] = true;
                     }
                 }
                 else
                 {
-                    if (Read_data_machine((Int16)(no), 288,
+                    if (Read_data_machine(no, 288,
                     ref a_cmp_data[0], 0, 2) != 0) return;
                     if ((a_cmp_data[0] & 0x1) == 1) prun_flg[1] = true;
                     if (io_mode == parent_form.IOMD_2IN2OUT)
                     {
                         no--;
-                        if (Read_data_machine((Int16)(no), 288,
+                        if (Read_data_machine(no, 288,
                             ref a_cmp_data[0], 0, 1) != 0) return;
                         if ((a_cmp_data[0] & 0x1) == 1) prun_flg[0] = true;
                     }
@@ -642,8 +642,8 @@ namespace priroza
             {
                 if (Read_data(1800, ref a_cmp_data[0], 1, true) != 0) return;
             }
-            sc_l = (short)a_cmp_data[0];
-            sc_h = (short)a_cmp_data[1];
+            sc_l = a_cmp_data[0];
+            sc_h = a_cmp_data[1];
             /* PV移動モード読み込み */
             if ((op_type == 0x80000000) || (op_type == 0xa0000000))
             {
@@ -679,8 +679,8 @@ namespace priroza
 
             /* SVレンジ読み込み */
             if (Read_data(778, ref a_cmp_data[0], 1, true) != 0) return;
-            sv_l = (short)a_cmp_data[0];
-            sv_h = (short)a_cmp_data[1];
+            sv_l = a_cmp_data[0];
+            sv_h = a_cmp_data[1];
 
             /* イベント、ディジタル動作設定読み込み */
             if (Read_data(1280, ref ev_mode[0], 0, true) != 0) return;
@@ -762,20 +762,20 @@ namespace priroza
 
             /* プログラムモード */
             if (Read_data(2048, ref a_cmp_data[0], 2, true) != 0) return;
-            prog_mode = (Int16)a_cmp_data[0];
-            str_ptn = (Int16)a_cmp_data[2];
+            prog_mode = a_cmp_data[0];
+            str_ptn = a_cmp_data[2];
 
             /* アドバレーションモード */
             if (Read_data(2064, ref a_cmp_data[0], 1, true) != 0) return;
-            adv_mode = (Int16)a_cmp_data[0];
-            adv_time = (Int16)a_cmp_data[1];
+            adv_mode = a_cmp_data[0];
+            adv_time = a_cmp_data[1];
 
             /* プログラム待ち時間 */
             if (Read_data(2066, ref a_cmp_data[0], 1, true) != 0) return;
-            prog_wait = (Int16)a_cmp_data[0];
+            prog_wait = a_cmp_data[0];
 
             /* CH1パターン数 */
-            ch1_ptn = (Int16)a_cmp_data[1];
+            ch1_ptn = a_cmp_data[1];
             // On a 2-in/2-out unit the patterns are shared between the channels. Sub 1 gets
             // ch1_ptn and sub 2 gets the rest. For example, with 20 patterns and ch1_ptn 12, sub 2
             // has 8. Otherwise the channel owns all PTN_INI_MAX patterns.
@@ -797,16 +797,16 @@ namespace priroza
 
             /* 時間単位、停止モード、S/O接点モード */
             if (Read_data(2073, ref a_cmp_data[0], 2, true) != 0) return;
-            time_unit = (Int16)a_cmp_data[0];
-            stop_mode = (Int16)a_cmp_data[1];
-            so_mode = (Int16)a_cmp_data[2];
+            time_unit = a_cmp_data[0];
+            stop_mode = a_cmp_data[1];
+            so_mode = a_cmp_data[2];
 
             /* 固定SV */
             if (Read_data(768, ref fix_sv, 0, true) != 0) return;
             /* PID番号 */
             if (Read_data(2080, ref a_cmp_data[0], 1, true) != 0) return;
-            pid_no = (Int16)a_cmp_data[0];
-            fix_move = (Int16)a_cmp_data[1];
+            pid_no = a_cmp_data[0];
+            fix_move = a_cmp_data[1];
 
             if (this.version == 1)
             {
@@ -838,49 +838,49 @@ namespace priroza
                         return;
                     /* 開始ステップ、終了ステップ、GTメモリ、実行回数、開始SV、その他初期値 */
                     if (Read_data(2306, ref a_cmp_data[0], 9, true) != 0) return;
-                    this.str_step[ptn_inx] = (Int16)a_cmp_data[0];
-                    this.end_step[ptn_inx] = (Int16)a_cmp_data[1];
+                    this.str_step[ptn_inx] = a_cmp_data[0];
+                    this.end_step[ptn_inx] = a_cmp_data[1];
                     // Word 2, register 2308, is skipped. It is never read into a field or written
                     // back.
-                    this.exec_cnt[ptn_inx] = (Int16)a_cmp_data[3];
-                    this.start_sv[ptn_inx] = (Int16)a_cmp_data[4];
-                    this.gua_zone[ptn_inx] = (Int16)a_cmp_data[5];
-                    this.gua_time[ptn_inx] = (Int16)a_cmp_data[6];
-                    this.pv_start[ptn_inx] = (Int16)a_cmp_data[7];
-                    this.rep_sstp[ptn_inx] = (Int16)a_cmp_data[8];
-                    this.rep_estp[ptn_inx] = (Int16)a_cmp_data[9];
+                    this.exec_cnt[ptn_inx] = a_cmp_data[3];
+                    this.start_sv[ptn_inx] = a_cmp_data[4];
+                    this.gua_zone[ptn_inx] = a_cmp_data[5];
+                    this.gua_time[ptn_inx] = a_cmp_data[6];
+                    this.pv_start[ptn_inx] = a_cmp_data[7];
+                    this.rep_sstp[ptn_inx] = a_cmp_data[8];
+                    this.rep_estp[ptn_inx] = a_cmp_data[9];
                     if (Read_data(2316, ref a_cmp_data[0], 0, true) != 0) return;
-                    this.rep_scnt[ptn_inx] = (Int16)a_cmp_data[0];
+                    this.rep_scnt[ptn_inx] = a_cmp_data[0];
                     /* EV3～1設定値読み込み */
                     if (Read_data(2322, ref a_cmp_data[0], 7, true) != 0) return;
-                    this.ptn_ev1[ptn_inx] = (Int16)a_cmp_data[0];
-                    this.ptn_ev2[ptn_inx] = (Int16)a_cmp_data[1];
-                    this.ptn_ev3[ptn_inx] = (Int16)a_cmp_data[2];
-                    this.ptn_do1[ptn_inx] = (Int16)a_cmp_data[3];
-                    this.ptn_do2[ptn_inx] = (Int16)a_cmp_data[4];
-                    this.ptn_do3[ptn_inx] = (Int16)a_cmp_data[5];
-                    this.ptn_do4[ptn_inx] = (Int16)a_cmp_data[6];
-                    this.ptn_do5[ptn_inx] = (Int16)a_cmp_data[7];
+                    this.ptn_ev1[ptn_inx] = a_cmp_data[0];
+                    this.ptn_ev2[ptn_inx] = a_cmp_data[1];
+                    this.ptn_ev3[ptn_inx] = a_cmp_data[2];
+                    this.ptn_do1[ptn_inx] = a_cmp_data[3];
+                    this.ptn_do2[ptn_inx] = a_cmp_data[4];
+                    this.ptn_do3[ptn_inx] = a_cmp_data[5];
+                    this.ptn_do4[ptn_inx] = a_cmp_data[6];
+                    this.ptn_do5[ptn_inx] = a_cmp_data[7];
 
                     // The DO6 to DO9 and DO10 to DO13 blocks exist only with the matching option
                     // bit. Without it the arrays keep their defaults.
                     if ((m_op_flg & OP_DIO) == OP_DIO)
                     {
                         if (Read_data(2330, ref a_cmp_data[0], 3, true) != 0) return;
-                        this.ptn_do6[ptn_inx] = (Int16)a_cmp_data[0];
-                        this.ptn_do7[ptn_inx] = (Int16)a_cmp_data[1];
-                        this.ptn_do8[ptn_inx] = (Int16)a_cmp_data[2];
-                        this.ptn_do9[ptn_inx] = (Int16)a_cmp_data[3];
+                        this.ptn_do6[ptn_inx] = a_cmp_data[0];
+                        this.ptn_do7[ptn_inx] = a_cmp_data[1];
+                        this.ptn_do8[ptn_inx] = a_cmp_data[2];
+                        this.ptn_do9[ptn_inx] = a_cmp_data[3];
                     }
 
                     if ((m_op_flg & OP_DO) == OP_DO)
                     {
                         if (Read_data(2334, ref a_cmp_data[0], 3, true) != 0)
                             return;
-                        this.ptn_do10[ptn_inx] = (Int16)a_cmp_data[0];
-                        this.ptn_do11[ptn_inx] = (Int16)a_cmp_data[1];
-                        this.ptn_do12[ptn_inx] = (Int16)a_cmp_data[2];
-                        this.ptn_do13[ptn_inx] = (Int16)a_cmp_data[3];
+                        this.ptn_do10[ptn_inx] = a_cmp_data[0];
+                        this.ptn_do11[ptn_inx] = a_cmp_data[1];
+                        this.ptn_do12[ptn_inx] = a_cmp_data[2];
+                        this.ptn_do13[ptn_inx] = a_cmp_data[3];
                     }
 
                     // In the older layout the time signals belong to the pattern, with index 0 to
@@ -891,44 +891,44 @@ namespace priroza
                         /* TS1～8読み込み */
                         if (Read_data(2338, ref a_cmp_data[0], 7, true) != 0)
                             return;
-                        this.ts1on_st[ptn_inx] = (Int16)a_cmp_data[0];
-                        this.ts1of_st[ptn_inx] = (Int16)a_cmp_data[1];
-                        this.ts1on_tm[ptn_inx] = (Int16)a_cmp_data[2];
-                        this.ts1of_tm[ptn_inx] = (Int16)a_cmp_data[3];
-                        this.ts2on_st[ptn_inx] = (Int16)a_cmp_data[4];
-                        this.ts2of_st[ptn_inx] = (Int16)a_cmp_data[5];
-                        this.ts2on_tm[ptn_inx] = (Int16)a_cmp_data[6];
-                        this.ts2of_tm[ptn_inx] = (Int16)a_cmp_data[7];
+                        this.ts1on_st[ptn_inx] = a_cmp_data[0];
+                        this.ts1of_st[ptn_inx] = a_cmp_data[1];
+                        this.ts1on_tm[ptn_inx] = a_cmp_data[2];
+                        this.ts1of_tm[ptn_inx] = a_cmp_data[3];
+                        this.ts2on_st[ptn_inx] = a_cmp_data[4];
+                        this.ts2of_st[ptn_inx] = a_cmp_data[5];
+                        this.ts2on_tm[ptn_inx] = a_cmp_data[6];
+                        this.ts2of_tm[ptn_inx] = a_cmp_data[7];
                         if (Read_data(2346, ref a_cmp_data[0], 7, true) != 0)
                             return;
-                        this.ts3on_st[ptn_inx] = (Int16)a_cmp_data[0];
-                        this.ts3of_st[ptn_inx] = (Int16)a_cmp_data[1];
-                        this.ts3on_tm[ptn_inx] = (Int16)a_cmp_data[2];
-                        this.ts3of_tm[ptn_inx] = (Int16)a_cmp_data[3];
-                        this.ts4on_st[ptn_inx] = (Int16)a_cmp_data[4];
-                        this.ts4of_st[ptn_inx] = (Int16)a_cmp_data[5];
-                        this.ts4on_tm[ptn_inx] = (Int16)a_cmp_data[6];
-                        this.ts4of_tm[ptn_inx] = (Int16)a_cmp_data[7];
+                        this.ts3on_st[ptn_inx] = a_cmp_data[0];
+                        this.ts3of_st[ptn_inx] = a_cmp_data[1];
+                        this.ts3on_tm[ptn_inx] = a_cmp_data[2];
+                        this.ts3of_tm[ptn_inx] = a_cmp_data[3];
+                        this.ts4on_st[ptn_inx] = a_cmp_data[4];
+                        this.ts4of_st[ptn_inx] = a_cmp_data[5];
+                        this.ts4on_tm[ptn_inx] = a_cmp_data[6];
+                        this.ts4of_tm[ptn_inx] = a_cmp_data[7];
                         if (Read_data(2354, ref a_cmp_data[0], 7, true) != 0)
                             return;
-                        this.ts5on_st[ptn_inx] = (Int16)a_cmp_data[0];
-                        this.ts5of_st[ptn_inx] = (Int16)a_cmp_data[1];
-                        this.ts5on_tm[ptn_inx] = (Int16)a_cmp_data[2];
-                        this.ts5of_tm[ptn_inx] = (Int16)a_cmp_data[3];
-                        this.ts6on_st[ptn_inx] = (Int16)a_cmp_data[4];
-                        this.ts6of_st[ptn_inx] = (Int16)a_cmp_data[5];
-                        this.ts6on_tm[ptn_inx] = (Int16)a_cmp_data[6];
-                        this.ts6of_tm[ptn_inx] = (Int16)a_cmp_data[7];
+                        this.ts5on_st[ptn_inx] = a_cmp_data[0];
+                        this.ts5of_st[ptn_inx] = a_cmp_data[1];
+                        this.ts5on_tm[ptn_inx] = a_cmp_data[2];
+                        this.ts5of_tm[ptn_inx] = a_cmp_data[3];
+                        this.ts6on_st[ptn_inx] = a_cmp_data[4];
+                        this.ts6of_st[ptn_inx] = a_cmp_data[5];
+                        this.ts6on_tm[ptn_inx] = a_cmp_data[6];
+                        this.ts6of_tm[ptn_inx] = a_cmp_data[7];
                         if (Read_data(2362, ref a_cmp_data[0], 7, true) != 0)
                             return;
-                        this.ts7on_st[ptn_inx] = (Int16)a_cmp_data[0];
-                        this.ts7of_st[ptn_inx] = (Int16)a_cmp_data[1];
-                        this.ts7on_tm[ptn_inx] = (Int16)a_cmp_data[2];
-                        this.ts7of_tm[ptn_inx] = (Int16)a_cmp_data[3];
-                        this.ts8on_st[ptn_inx] = (Int16)a_cmp_data[4];
-                        this.ts8of_st[ptn_inx] = (Int16)a_cmp_data[5];
-                        this.ts8on_tm[ptn_inx] = (Int16)a_cmp_data[6];
-                        this.ts8of_tm[ptn_inx] = (Int16)a_cmp_data[7];
+                        this.ts7on_st[ptn_inx] = a_cmp_data[0];
+                        this.ts7of_st[ptn_inx] = a_cmp_data[1];
+                        this.ts7on_tm[ptn_inx] = a_cmp_data[2];
+                        this.ts7of_tm[ptn_inx] = a_cmp_data[3];
+                        this.ts8on_st[ptn_inx] = a_cmp_data[4];
+                        this.ts8of_st[ptn_inx] = a_cmp_data[5];
+                        this.ts8on_tm[ptn_inx] = a_cmp_data[6];
+                        this.ts8of_tm[ptn_inx] = a_cmp_data[7];
                     }
 
                     /* S1～150設定値 */
@@ -939,33 +939,33 @@ namespace priroza
                             return;
                         /* SV、時間時間、PID読み込み、その他初期値 */
                         if (Read_data(2384, ref a_cmp_data[0], 2, true) != 0) return;
-                        this.step_sv[step_cnt] = (Int16)a_cmp_data[0];
-                        this.step_tm[step_cnt] = (Int16)a_cmp_data[1];
-                        this.step_pid[step_cnt] = (Int16)a_cmp_data[2];
+                        this.step_sv[step_cnt] = a_cmp_data[0];
+                        this.step_tm[step_cnt] = a_cmp_data[1];
+                        this.step_pid[step_cnt] = a_cmp_data[2];
                         /* version2のみTS設定時間 */
                         if (version_info == 1)
                         {
                             /* TS1～8読み込み */
                             if (Read_data(2387, ref a_cmp_data[0], 7, true) != 0)
                                 return;
-                            this.ts1on_tm[step_cnt] = (Int16)a_cmp_data[0];
-                            this.ts1of_tm[step_cnt] = (Int16)a_cmp_data[1];
-                            this.ts2on_tm[step_cnt] = (Int16)a_cmp_data[2];
-                            this.ts2of_tm[step_cnt] = (Int16)a_cmp_data[3];
-                            this.ts3on_tm[step_cnt] = (Int16)a_cmp_data[4];
-                            this.ts3of_tm[step_cnt] = (Int16)a_cmp_data[5];
-                            this.ts4on_tm[step_cnt] = (Int16)a_cmp_data[6];
-                            this.ts4of_tm[step_cnt] = (Int16)a_cmp_data[7];
+                            this.ts1on_tm[step_cnt] = a_cmp_data[0];
+                            this.ts1of_tm[step_cnt] = a_cmp_data[1];
+                            this.ts2on_tm[step_cnt] = a_cmp_data[2];
+                            this.ts2of_tm[step_cnt] = a_cmp_data[3];
+                            this.ts3on_tm[step_cnt] = a_cmp_data[4];
+                            this.ts3of_tm[step_cnt] = a_cmp_data[5];
+                            this.ts4on_tm[step_cnt] = a_cmp_data[6];
+                            this.ts4of_tm[step_cnt] = a_cmp_data[7];
                             if (Read_data(2395, ref a_cmp_data[0], 7, true) != 0)
                                 return;
-                            this.ts5on_tm[step_cnt] = (Int16)a_cmp_data[0];
-                            this.ts5of_tm[step_cnt] = (Int16)a_cmp_data[1];
-                            this.ts6on_tm[step_cnt] = (Int16)a_cmp_data[2];
-                            this.ts6of_tm[step_cnt] = (Int16)a_cmp_data[3];
-                            this.ts7on_tm[step_cnt] = (Int16)a_cmp_data[4];
-                            this.ts7of_tm[step_cnt] = (Int16)a_cmp_data[5];
-                            this.ts8on_tm[step_cnt] = (Int16)a_cmp_data[6];
-                            this.ts8of_tm[step_cnt] = (Int16)a_cmp_data[7];
+                            this.ts5on_tm[step_cnt] = a_cmp_data[0];
+                            this.ts5of_tm[step_cnt] = a_cmp_data[1];
+                            this.ts6on_tm[step_cnt] = a_cmp_data[2];
+                            this.ts6of_tm[step_cnt] = a_cmp_data[3];
+                            this.ts7on_tm[step_cnt] = a_cmp_data[4];
+                            this.ts7of_tm[step_cnt] = a_cmp_data[5];
+                            this.ts8on_tm[step_cnt] = a_cmp_data[6];
+                            this.ts8of_tm[step_cnt] = a_cmp_data[7];
                         }
                         step_cnt++;
                     }
@@ -986,7 +986,7 @@ namespace priroza
                 {
                     if (io_mode == parent_form.IOMD_2IN2OUT)
                     {
-                        if (Write_data(2067, (Int16)ch1_ptn, true) != 0)
+                        if (Write_data(2067, ch1_ptn, true) != 0)
                             return;
                     }
                 }
@@ -996,13 +996,13 @@ namespace priroza
                 if (di_sptn != true)
                 {
                     /* 始パターン、始ステップ */
-                    if (Write_data(2050, (Int16)str_ptn, true) != 0) return;
+                    if (Write_data(2050, str_ptn, true) != 0) return;
                 }
                 /* ADV */
-                if (Write_data(2064, (Int16)adv_mode, true) != 0) return;
-                if (Write_data(2065, (Int16)adv_time, true) != 0) return;
+                if (Write_data(2064, adv_mode, true) != 0) return;
+                if (Write_data(2065, adv_time, true) != 0) return;
                 /* PRGWAIT */
-                if (Write_data(2066, (Int16)prog_wait, true) != 0) return;
+                if (Write_data(2066, prog_wait, true) != 0) return;
 
                 // prun_flg is indexed by sub_adr - 1, so sub_adr must be 1 or 2. While this
                 // channel runs a program, the time unit, stop mode and end steps are left
@@ -1010,31 +1010,31 @@ namespace priroza
                 if (prun_flg[(sub_adr - 1)] == false)
                 {
                     /* 時間単位、停止モード */
-                    if (Write_data(2073, (Int16)time_unit, true) != 0)
+                    if (Write_data(2073, time_unit, true) != 0)
                         return;
-                    if (Write_data(2074, (Int16)stop_mode, true) != 0)
+                    if (Write_data(2074, stop_mode, true) != 0)
                         return;
                 }
 
                 /* 接点出力キャンセル */
-                if (Write_data(2075, (Int16)so_mode, true) != 0) return;
+                if (Write_data(2075, so_mode, true) != 0) return;
                 /* プログラムモード */
                 if (di_fix != true)
                 {
-                    if (Write_data(2048, (Int16)prog_mode, true) != 0)
+                    if (Write_data(2048, prog_mode, true) != 0)
                         return;
                 }
                 /* SV */
-                if (Write_data(768, (Int16)fix_sv, true) != 0) return;
+                if (Write_data(768, fix_sv, true) != 0) return;
                 /* PID */
-                if (Write_data(2080, (Int16)pid_no, true) != 0) return;
+                if (Write_data(2080, pid_no, true) != 0) return;
                 /* FIXMOVE */
-                if (Write_data(2081, (Int16)fix_move, true) != 0) return;
+                if (Write_data(2081, fix_move, true) != 0) return;
 
                 if (this.version == 1)
                 {
                     /* プログラム 終了後動作 */
-                    if (Write_data(2069, (Int16)prog_end, true) != 0) return;
+                    if (Write_data(2069, prog_end, true) != 0) return;
                 }
 
                 // This local shadows the step_sv field inside this method. It is the running flat

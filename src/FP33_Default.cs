@@ -101,7 +101,7 @@ namespace priroza
             // i runs 0 and 1, so this clears 0x0580 and 0x0581.
             for (int i = 0; i < 2; i++)
             {
-                w_ret = Write_data((short)(0x0580 + (int)i), 0, true);
+                w_ret = Write_data((short)(0x0580 + i), 0, true);
                 if (w_ret != 0) return true;
             }
 
@@ -110,7 +110,7 @@ namespace priroza
                 // Addresses 0x0582 + 0..4, which are 0x0582 to 0x0586.
                 for (int i = 0; i < 5; i++)
                 {
-                    w_ret = Write_data((short)(0x0582 + (int)i), 0, true);
+                    w_ret = Write_data((short)(0x0582 + i), 0, true);
                     if (w_ret != 0) return true;
                 }
             }
@@ -126,7 +126,7 @@ namespace priroza
 
             for (int i = 0; i < 6; i++)
             {
-                w_ret = Write_data((short)(0x0805 + (int)i), 0, true);
+                w_ret = Write_data((short)(0x0805 + i), 0, true);
                 if (w_ret != 0) return true;
             }
 
@@ -376,7 +376,7 @@ namespace priroza
 
             for (int i = 0; i < 9; i++)
             {
-                w_ret = Write_data((short)(0x0300 + (int)i), 0, true);
+                w_ret = Write_data((short)(0x0300 + i), 0, true);
                 if (w_ret != 0) return true;
             }
 
@@ -856,7 +856,7 @@ namespace priroza
             // With 23 passes the last address is 0x0720 + 22 = 0x0736.
             for (int i = 0; i < 23; i++)
             {
-                w_ret = Write_data((short)(0x0720 + (int)i), 0, true);
+                w_ret = Write_data((short)(0x0720 + i), 0, true);
                 if (w_ret != 0) return true;
             }
 

@@ -163,7 +163,7 @@ namespace priroza {
                 // Rebuilds the word that Reading split apart: ch in the high byte and mode in the
                 // low byte.
                 evch = (short)((ev_ch[ev_inx] << 8) | ev_md[ev_inx]);
-                if(Write_data(mod_adr[ev_inx], (short)evch, true) != 0) return;
+                if(Write_data(mod_adr[ev_inx], evch, true) != 0) return;
                 // The other six fields are written only when ch+1 equals the selected machine's
                 // m_sub. Any other channel gets only its mode word.
                 if((ev_ch[ev_inx] + 1) != parent_form.m_machine_type[parent_form.m_sel_index].m_sub) continue;
