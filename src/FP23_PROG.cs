@@ -2027,8 +2027,7 @@ namespace priroza
                     rest += end_step[i];
                 }
             }
-            rest = (Int16)(STEP_MAX - rest);
-            return rest;
+            return (Int16)(STEP_MAX - rest);
         }
 
         /// <summary>

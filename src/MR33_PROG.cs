@@ -930,8 +930,7 @@ namespace priroza
                 if (i != ptn_inx)
                     index += end_step[i];
             }
-            index = (short)(STEP_MAX - index);
-            return index;
+            return (short)(STEP_MAX - index);
         }
         /// <summary>
         /// An invalid time entry is replaced with "00:00" rather than kept.

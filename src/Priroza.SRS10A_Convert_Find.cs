@@ -872,8 +872,7 @@ namespace priroza
                 tim[inx++] = (char)(((time >> 4) & 0x000f) + '0');
                 tim[inx++] = (char)((time & 0x000f) + '0');
             }
-            string str = new string(tim);
-            return str;
+            return new string(tim);
         }
 
         /// <summary>
@@ -1006,8 +1005,7 @@ namespace priroza
 
             if(str_err_chk(str,dp))
             {
-                str_tmp = "err" ;
-                return str_tmp;
+                return "err";
             }
 
             val = dp;
