@@ -1078,7 +1078,7 @@ namespace priroza
 					// must have room for all of them.
 					for( int i = 3;i <= 3 + r_len * 2;i = i + 2 ) {
 						datah = ((readflg[i+0]<<8)&0xff00);
-						datal = ((readflg[i+1]&M_INFO_SIZE)&0x00ff);
+						datal = (readflg[i+1]&0x00ff);
 						*data = (Int16)(datah|datal);
 
 						data = data + 1;
