@@ -212,8 +212,6 @@ namespace priroza
                 dat = sc_l;
             else if (mode == 7)
                 dat = 1000;
-            else
-                dat = (short)0;
             return dat;
         }
 
