@@ -12,7 +12,7 @@ namespace priroza
 	public partial class Priroza : Form
 	{
 		#region 定数
-		public const int CSV_10MIN = 10;        // LF (0x0A) in the frame tables, and 10 minutes
+		public const int CSV_10MIN = 10;        // 10 minutes (CSV rate)
 		public const int CSV_30MIN = 30;
 		public const int CNT_1MIN = 60;         // timer ticks in one minute
 		public const int GROUP_SIZE = 100;      // button width

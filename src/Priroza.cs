@@ -664,7 +664,7 @@ namespace priroza
 		unsafe public uint com_read( byte str_char, short machine_adr, short mem_adr, byte bcc_kind, short* data, byte r_len, short sub_adr = 1 )
 		{
 			byte[] cc = { 0x02, 0x02, 0x40 };
-			byte[] cl = {13, CSV_10MIN, 13};
+			byte[] cl = {13, 10, 13};
 
 			string[] ss = {
 				"\u0002", "\u0002", "@"					/// STX
@@ -835,7 +835,7 @@ namespace priroza
 		unsafe public uint com_write( byte str_char, short machine_adr, short mem_adr, byte bcc_kind, short data, short sub_adr = 1 )
 		{
 			byte[] cc = { 0x02, 0x02, 0x40 };
-			byte[] cl = {13, CSV_10MIN, 13};
+			byte[] cl = {13, 10, 13};
 
 			string[] ss = {
 				"\u0002", "\u0002", "@"					/// STX
@@ -1297,7 +1297,7 @@ namespace priroza
 							if( rd_size < (j + em_size) ) {
 								break;
 							}
-							if( rs[j+(em_size-1)] == CSV_10MIN ) {
+							if( rs[j+(em_size-1)] == 10 ) {
 								f = true;
 								if( j == 0 ) {
 									break;
