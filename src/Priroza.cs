@@ -983,8 +983,8 @@ namespace priroza
 			buffer[0] = (byte)machine_adr;
 			// Modbus function 3, read holding registers. The count sent is r_len + 1.
 			buffer[1] = 0x03;
-			buffer[2] = (byte)((mem_adr >> 8)&M_INFO_SIZE);
-			buffer[3] = (byte)(mem_adr&M_INFO_SIZE);
+			buffer[2] = (byte)((mem_adr >> 8)&0xff);
+			buffer[3] = (byte)(mem_adr&0xff);
 			buffer[4] = 0;
 			buffer[5] = (byte)(r_len+1);
 
@@ -996,8 +996,8 @@ namespace priroza
 				}
 			}
 
-			buffer[6] = (byte)((crc >> 8)&M_INFO_SIZE);
-			buffer[7] = (byte)(crc&M_INFO_SIZE);
+			buffer[6] = (byte)((crc >> 8)&0xff);
+			buffer[7] = (byte)(crc&0xff);
 			// Expected reply: address, function, byte count, 2 bytes per register and 2 CRC bytes.
 			// r_len 2 gives 7 + 4 = 11 bytes for three registers.
 			j = j + (r_len * 2);
@@ -1120,18 +1120,18 @@ namespace priroza
 			buffer[0] = (byte)machine_adr;
 			// Function 6, write single register. A normal reply is the 8-byte request echoed back.
 			buffer[1] = 0x06;
-			buffer[2] = (byte)((mem_adr >> 8)&M_INFO_SIZE);
-			buffer[3] = (byte)(mem_adr&M_INFO_SIZE);
-			buffer[4] = (byte)((data >> 8)&M_INFO_SIZE);
-			buffer[5] = (byte)(data&M_INFO_SIZE);
+			buffer[2] = (byte)((mem_adr >> 8)&0xff);
+			buffer[3] = (byte)(mem_adr&0xff);
+			buffer[4] = (byte)((data >> 8)&0xff);
+			buffer[5] = (byte)(data&0xff);
 
 			fixed( byte *cp = &buffer[0] ) {
 				fixed( byte *cl = &buffer[5] ) {
 					crc = crc_get( cp, cl );
 				}
 			}
-			buffer[6] = (byte)((crc >> 8)&M_INFO_SIZE);
-			buffer[7] = (byte)(crc&M_INFO_SIZE);
+			buffer[6] = (byte)((crc >> 8)&0xff);
+			buffer[7] = (byte)(crc&0xff);
 
 			// check receive buffer size
 			serialPort1.ReceivedBytesThreshold = j;
