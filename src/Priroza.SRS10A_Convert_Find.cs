@@ -841,20 +841,20 @@ namespace priroza
                         tim[inx++] = '0';
                     }
 
-                    tim[inx++] = (char)((time / CNT_1MIN / CSV_10MIN) + '0'); 
-                    tim[inx++] = (char)((time / CNT_1MIN % CSV_10MIN) + '0');
+                    tim[inx++] = (char)((time / CNT_1MIN / 10) + '0'); 
+                    tim[inx++] = (char)((time / CNT_1MIN % 10) + '0');
                     tim[inx++] = ':';
-                    tim[inx++] = (char)((time % CNT_1MIN / CSV_10MIN) + '0');
-                    tim[inx++] = (char)((time % CNT_1MIN % CSV_10MIN) + '0');
+                    tim[inx++] = (char)((time % CNT_1MIN / 10) + '0');
+                    tim[inx++] = (char)((time % CNT_1MIN % 10) + '0');
                 }
                 else
                 {
-                    tim[0] = (char)((time / CNT_1MIN / GROUP_SIZE) + '0'); 
-                    tim[1] = (char)((time / CNT_1MIN % GROUP_SIZE / CSV_10MIN) + '0');
-                    tim[2] = (char)((time / CNT_1MIN % GROUP_SIZE % CSV_10MIN) + '0');
+                    tim[0] = (char)((time / CNT_1MIN / 100) + '0'); 
+                    tim[1] = (char)((time / CNT_1MIN % 100 / 10) + '0');
+                    tim[2] = (char)((time / CNT_1MIN % 100 % 10) + '0');
                     tim[3] = ':';
-                    tim[4] = (char)((time % CNT_1MIN / CSV_10MIN) + '0');
-                    tim[5] = (char)((time % CNT_1MIN % CSV_10MIN) + '0');
+                    tim[4] = (char)((time % CNT_1MIN / 10) + '0');
+                    tim[5] = (char)((time % CNT_1MIN % 10) + '0');
 
                 }
             }
