@@ -733,7 +733,7 @@ namespace priroza
             {
                 if (flg == 0)
                 {
-                    tim = (short)((sTim[0] - '0') * CNT_1MIN); //分
+                    tim = (short)((sTim[0] - '0') * 60); //分
                     tim += (short)((sTim[2] - '0') * 10); //10秒
                     tim += (short)(sTim[3] - '0'); //1秒
                 }
@@ -750,7 +750,7 @@ namespace priroza
                 if (flg == 0)
                 {
                     tim = (short)((sTim[0] - '0') * 600);    //10分
-                    tim += (short)((sTim[1] - '0') * CNT_1MIN); //分
+                    tim += (short)((sTim[1] - '0') * 60); //分
                     tim += (short)((sTim[3] - '0') * 10); //10秒
                     tim += (short)(sTim[4] - '0'); //1秒
                 }
@@ -841,20 +841,20 @@ namespace priroza
                         tim[inx++] = '0';
                     }
 
-                    tim[inx++] = (char)((time / CNT_1MIN / 10) + '0'); 
-                    tim[inx++] = (char)((time / CNT_1MIN % 10) + '0');
+                    tim[inx++] = (char)((time / 60 / 10) + '0'); 
+                    tim[inx++] = (char)((time / 60 % 10) + '0');
                     tim[inx++] = ':';
-                    tim[inx++] = (char)((time % CNT_1MIN / 10) + '0');
-                    tim[inx++] = (char)((time % CNT_1MIN % 10) + '0');
+                    tim[inx++] = (char)((time % 60 / 10) + '0');
+                    tim[inx++] = (char)((time % 60 % 10) + '0');
                 }
                 else
                 {
-                    tim[0] = (char)((time / CNT_1MIN / 100) + '0'); 
-                    tim[1] = (char)((time / CNT_1MIN % 100 / 10) + '0');
-                    tim[2] = (char)((time / CNT_1MIN % 100 % 10) + '0');
+                    tim[0] = (char)((time / 60 / 100) + '0'); 
+                    tim[1] = (char)((time / 60 % 100 / 10) + '0');
+                    tim[2] = (char)((time / 60 % 100 % 10) + '0');
                     tim[3] = ':';
-                    tim[4] = (char)((time % CNT_1MIN / 10) + '0');
-                    tim[5] = (char)((time % CNT_1MIN % 10) + '0');
+                    tim[4] = (char)((time % 60 / 10) + '0');
+                    tim[5] = (char)((time % 60 % 10) + '0');
 
                 }
             }
