@@ -70,7 +70,7 @@ namespace priroza
 		Panel name_panel;
 		Panel[] s_panel;
 		Label[] s_lbl;
-		Label[,] s_onof = new Label[DISP_MAX, CSV_10MIN];
+		Label[,] s_onof = new Label[DISP_MAX, 10];
 		Label[] pv_lbl;
 		Label[,] vol_lbl = new Label[DISP_MAX, 8];
 		Label[,] unit_lbl = new Label[DISP_MAX, 8];

@@ -554,13 +554,13 @@ namespace priroza
             type = m_machine_type.TypeNameGet(m_machine_type[inx].m_type_name);
 
             //領域ラベル動的確保
-            s_panel = new System.Windows.Forms.Panel[CSV_10MIN];
-            s_lbl = new System.Windows.Forms.Label[CSV_10MIN];
+            s_panel = new System.Windows.Forms.Panel[10];
+            s_lbl = new System.Windows.Forms.Label[10];
             string info_section;
             string[] s_str;
 
             //ﾃﾞﾊﾞｲｽ情報取得
-            for (int i = 0; i < CSV_10MIN; i++)
+            for (int i = 0; i < 10; i++)
             {
                 // The ini sections are named by index with an "s" suffix, for example "0s" and
                 // "1s". The first missing section ends the whole row, so any entries after a gap

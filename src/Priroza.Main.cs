@@ -88,7 +88,7 @@ namespace priroza
 			string type = m_machine_type.TypeNameGet( w.m_type_name );
 
 			machineInfo_Ini.SetFileName( "Machine_info.ini" );
-			for( int i = 0;i < CSV_10MIN;i++ ) {
+			for( int i = 0;i < 10;i++ ) {
 				string[] f = machineInfo_Ini.GetIniString( type, i + "s", "" ).Split( ',' );
 				if( f.Length < 7 ) break;
 				w.m_status_com[i].com_adress = f[1];
@@ -175,7 +175,7 @@ namespace priroza
 			for( int d = 0;d < DISP_MAX;d++ ) {
 				title_lbl[d] = new Label();
 				graph_btn[d] = new Button();
-				for( int i = 0;i < CSV_10MIN;i++ ) s_onof[d, i] = new Label();
+				for( int i = 0;i < 10;i++ ) s_onof[d, i] = new Label();
 				for( int i = 0;i < 8;i++ ) {
 					vol_lbl[d, i] = new Label();
 					unit_lbl[d, i] = new Label();
@@ -367,7 +367,7 @@ namespace priroza
 					if( m_machine_type[inx].err_flg != 0 ) vol_lbl[d, i].Text = Properties.Resources.MSG_ERR;
 					else disp_str_set( 0, inx, d, i );
 				}
-				for( int i = 0;i < CSV_10MIN;i++ ) {
+				for( int i = 0;i < 10;i++ ) {
 					string[] f = machineInfo_Ini.GetIniString( type, i + "s", "" ).Split( ',' );
 					if( s_onof[d, i].Parent == null || f.Length < 7 ) continue;
 					bool on = m_machine_type[inx].m_status_com[i].data != 0;
