@@ -413,8 +413,8 @@ namespace priroza
         {
             // Each controller slot is laid out on a grid of 3 columns and 2 rows, 338 pixels apart
             // horizontally. For example, slot 4 falls in column 1 of the lower row, at x =
-            // CSV_10MIN + 338 and y = 433.
-            int x = CSV_10MIN;
+            // 10 + 338 and y = 433.
+            int x = 10;
             int y = 55;
             //ｺﾝﾄﾛｰﾗ描画場所を決める
             for (int i = 0; i < 6; i++)
@@ -425,7 +425,7 @@ namespace priroza
                     // m_sel_index is set to each controller in turn while drawing. After the loop
                     // it points at the last one drawn.
                     m_sel_index = m_gourp_brivaria[inx].m_controller[i];
-                    x = CSV_10MIN + (i % 3) * 338;
+                    x = 10 + (i % 3) * 338;
                     if (i < 3)
                     {
                         y = 55;
@@ -702,7 +702,7 @@ namespace priroza
             string[] s_str;
             // y is the running vertical position in the pvsv panel. Every row that is drawn moves
             // it down, and rows that are skipped do not.
-            int y = CSV_10MIN;
+            int y = 10;
             pv_lbl = new System.Windows.Forms.Label[8];
 
             machineInfo_Ini.SetFileName("Machine_info.ini");

@@ -189,7 +189,7 @@ namespace priroza
 				if( node.Index == 0 ) {
 					Machine_Root_Disp();
 					Button com_btn = new Button();
-					com_btn.Location = new System.Drawing.Point( CSV_10MIN, CNT_1MIN + 165 );
+					com_btn.Location = new System.Drawing.Point( 10, CNT_1MIN + 165 );
 					com_btn.Size = new System.Drawing.Size( 155, 23 );
 					com_btn.Text = Properties.Resources.BTN_COM_MODE;
 					com_btn.Click += delegate { com_setting(); };
@@ -204,7 +204,7 @@ namespace priroza
 				m_disp_inx[0] = node.Index;
 				Machine_Disp( node.Index );
 				// 一台表示にも監視開始・停止のグラフボタンを置く (グループ表示は Machine_Title が置く)
-				graph_btn[0].Location = new System.Drawing.Point( CSV_10MIN + BASE_DISP_SIZE + 5, 55 );
+				graph_btn[0].Location = new System.Drawing.Point( 10 + BASE_DISP_SIZE + 5, 55 );
 				graph_btn[0].Size = new System.Drawing.Size( 45, CSV_30MIN );
 				graph_btn[0].Name = "graph1";
 				graph_btn[0].Text = "Graph";
@@ -257,8 +257,8 @@ namespace priroza
 		/// </summary>
 		public void footer_Disp( int inx )
 		{
-			int x = CSV_10MIN;
-			int y = CSV_10MIN;
+			int x = 10;
+			int y = 10;
 
 			this.splitContainer2.Panel2.Controls.Clear();
 			m_sel_index = inx;

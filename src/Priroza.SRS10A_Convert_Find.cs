@@ -1213,7 +1213,7 @@ namespace priroza
         public void Machine_Root_Disp()
         {
             find_btn = new Button();
-            find_btn.Location = new System.Drawing.Point(CSV_10MIN, CNT_1MIN + 20);
+            find_btn.Location = new System.Drawing.Point(10, CNT_1MIN + 20);
             find_btn.Size = new System.Drawing.Size(75, 23);
             find_btn.Text = "Find";
             // Bit 1 of m_acc_lock disables Find, Add, Remove and Group. While m_alt_opn is set,
@@ -1243,7 +1243,7 @@ namespace priroza
             this.alert_btn.Click += new System.EventHandler(this.alert_StripButton_Click);
 
             add_btn = new Button();
-            add_btn.Location = new System.Drawing.Point(CSV_10MIN, CNT_1MIN + 55);
+            add_btn.Location = new System.Drawing.Point(10, CNT_1MIN + 55);
             add_btn.Size = new System.Drawing.Size(75, 23);
             add_btn.Text = "Add";
             if ((m_acc_lock & 2) == 2)
@@ -1283,7 +1283,7 @@ namespace priroza
             this.splitContainer2.Panel1.Controls.Add(this.cmd_grp);
 
             acc_cde_btn = new Button();
-            acc_cde_btn.Location = new System.Drawing.Point(CSV_10MIN, CNT_1MIN + 125);
+            acc_cde_btn.Location = new System.Drawing.Point(10, CNT_1MIN + 125);
             acc_cde_btn.Size = new System.Drawing.Size(75, 23);
             acc_cde_btn.Text = "Code";
             this.splitContainer2.Panel1.Controls.Add(this.acc_cde_btn);
@@ -1322,7 +1322,7 @@ namespace priroza
         public void Group_Root_Disp()
         {
             group_btn = new Button();
-            group_btn.Location = new System.Drawing.Point(CSV_10MIN, CNT_1MIN);
+            group_btn.Location = new System.Drawing.Point(10, CNT_1MIN);
             group_btn.Size = new System.Drawing.Size(75, 23);
             group_btn.Text = "Group";
             this.splitContainer2.Panel1.Controls.Add(this.group_btn);
@@ -1385,7 +1385,7 @@ namespace priroza
            
             
             //初期位置
-            int x_point = CSV_10MIN;
+            int x_point = 10;
             int y_point = 55;
 
             //選択位置を更新
