@@ -463,7 +463,7 @@ namespace priroza
         public void Machine_Title(int x, int y, int inx, int d_inx)
         {
             title_lbl[d_inx].Location = new System.Drawing.Point(x, y);
-            title_lbl[d_inx].Size = new System.Drawing.Size(278, CSV_30MIN);
+            title_lbl[d_inx].Size = new System.Drawing.Size(278, 30);
             title_lbl[d_inx].BackColor = System.Drawing.Color.White;
             title_lbl[d_inx].BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             title_lbl[d_inx].Font = new System.Drawing.Font("MS UI Gothic", 16F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
@@ -477,7 +477,7 @@ namespace priroza
             // The button name carries the slot number starting at 1, for example "graph1" to
             // "graph6".
             graph_btn[d_inx].Name = "graph" + (d_inx + 1).ToString();
-            graph_btn[d_inx].Size = new System.Drawing.Size(45, CSV_30MIN);
+            graph_btn[d_inx].Size = new System.Drawing.Size(45, 30);
             graph_btn[d_inx].Text = "Graph";
             graph_btn[d_inx].BackColor = m_machine_type[inx].m_moni_flg ? System.Drawing.Color.LightGreen : System.Drawing.SystemColors.Control;
             graph_btn[d_inx].MouseDown += new System.Windows.Forms.MouseEventHandler(m_call_back[d_inx].Invoke);
@@ -527,7 +527,7 @@ namespace priroza
             //ﾃﾞﾊﾞｲｽ情報領域パネル
             name_panel = new System.Windows.Forms.Panel();
             name_panel.Location = new System.Drawing.Point(3, 295);
-            name_panel.Size = new System.Drawing.Size(322, CSV_30MIN);
+            name_panel.Size = new System.Drawing.Size(322, 30);
             name_panel.BackColor = System.Drawing.Color.FromArgb(190, 143, 103);
             name_panel.BorderStyle = System.Windows.Forms.BorderStyle.None;
             name_panel.MouseDown += new System.Windows.Forms.MouseEventHandler(m_call_back[d_inx].Invoke);

@@ -205,7 +205,7 @@ namespace priroza
 				Machine_Disp( node.Index );
 				// 一台表示にも監視開始・停止のグラフボタンを置く (グループ表示は Machine_Title が置く)
 				graph_btn[0].Location = new System.Drawing.Point( 10 + BASE_DISP_SIZE + 5, 55 );
-				graph_btn[0].Size = new System.Drawing.Size( 45, CSV_30MIN );
+				graph_btn[0].Size = new System.Drawing.Size( 45, 30 );
 				graph_btn[0].Name = "graph1";
 				graph_btn[0].Text = "Graph";
 				graph_btn[0].BackColor = m_machine_type[node.Index].m_moni_flg ? System.Drawing.Color.LightGreen : System.Drawing.SystemColors.Control;
@@ -213,7 +213,7 @@ namespace priroza
 				this.splitContainer2.Panel1.Controls.Add( graph_btn[0] );
 				Button det_btn = new Button();
 				det_btn.Location = new System.Drawing.Point( graph_btn[0].Right + 5, 55 );
-				det_btn.Size = new System.Drawing.Size( 55, CSV_30MIN );
+				det_btn.Size = new System.Drawing.Size( 55, 30 );
 				det_btn.Text = Properties.Resources.BTN_DISPLAY_DETAILS;
 				det_btn.Click += graph_set_Click;
 				this.splitContainer2.Panel1.Controls.Add( det_btn );
