@@ -189,7 +189,7 @@ namespace priroza
 				if( node.Index == 0 ) {
 					Machine_Root_Disp();
 					Button com_btn = new Button();
-					com_btn.Location = new System.Drawing.Point( 10, CNT_1MIN + 165 );
+					com_btn.Location = new System.Drawing.Point( 10, 60 + 165 );
 					com_btn.Size = new System.Drawing.Size( 155, 23 );
 					com_btn.Text = Properties.Resources.BTN_COM_MODE;
 					com_btn.Click += delegate { com_setting(); };

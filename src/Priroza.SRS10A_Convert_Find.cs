@@ -1213,7 +1213,7 @@ namespace priroza
         public void Machine_Root_Disp()
         {
             find_btn = new Button();
-            find_btn.Location = new System.Drawing.Point(10, CNT_1MIN + 20);
+            find_btn.Location = new System.Drawing.Point(10, 60 + 20);
             find_btn.Size = new System.Drawing.Size(75, 23);
             find_btn.Text = "Find";
             // Bit 1 of m_acc_lock disables Find, Add, Remove and Group. While m_alt_opn is set,
@@ -1232,7 +1232,7 @@ namespace priroza
 
             //ファイルアクセス結果ボタン
             alert_btn = new Button();
-            alert_btn.Location = new System.Drawing.Point(90, CNT_1MIN + 20);
+            alert_btn.Location = new System.Drawing.Point(90, 60 + 20);
             alert_btn.Size = new System.Drawing.Size(75, 23);
             alert_btn.Text = "Alerts";
             if (m_alt_opn)
@@ -1243,7 +1243,7 @@ namespace priroza
             this.alert_btn.Click += new System.EventHandler(this.alert_StripButton_Click);
 
             add_btn = new Button();
-            add_btn.Location = new System.Drawing.Point(10, CNT_1MIN + 55);
+            add_btn.Location = new System.Drawing.Point(10, 60 + 55);
             add_btn.Size = new System.Drawing.Size(75, 23);
             add_btn.Text = "Add";
             if ((m_acc_lock & 2) == 2)
@@ -1260,7 +1260,7 @@ namespace priroza
 
 
             remove_btn = new Button();
-            remove_btn.Location = new System.Drawing.Point(90, CNT_1MIN + 55);
+            remove_btn.Location = new System.Drawing.Point(90, 60 + 55);
             remove_btn.Size = new System.Drawing.Size(75, 23);
             remove_btn.Text = "Remove";
             if ((m_acc_lock & 2) == 2)
@@ -1277,13 +1277,13 @@ namespace priroza
 
 
             cmd_grp = new GroupBox();
-            cmd_grp.Location = new System.Drawing.Point(5, CNT_1MIN);
+            cmd_grp.Location = new System.Drawing.Point(5, 60);
             cmd_grp.Size = new System.Drawing.Size(165, 95);
             cmd_grp.Text = "Command";
             this.splitContainer2.Panel1.Controls.Add(this.cmd_grp);
 
             acc_cde_btn = new Button();
-            acc_cde_btn.Location = new System.Drawing.Point(10, CNT_1MIN + 125);
+            acc_cde_btn.Location = new System.Drawing.Point(10, 60 + 125);
             acc_cde_btn.Size = new System.Drawing.Size(75, 23);
             acc_cde_btn.Text = "Code";
             this.splitContainer2.Panel1.Controls.Add(this.acc_cde_btn);
@@ -1291,7 +1291,7 @@ namespace priroza
 
 
             acc_csl_btn = new Button();
-            acc_csl_btn.Location = new System.Drawing.Point(90, CNT_1MIN + 125);
+            acc_csl_btn.Location = new System.Drawing.Point(90, 60 + 125);
             acc_csl_btn.Size = new System.Drawing.Size(75, 23);
             acc_csl_btn.Text = "Cancel";
             // On the first call only, acc_csl_set runs when bit 2 of m_acc_lock is set. Later
@@ -1312,8 +1312,8 @@ namespace priroza
             this.acc_csl_btn.Click += new System.EventHandler(this.acc_csl_StripButton_Click);
 
             acc_grp = new GroupBox();
-            acc_grp.Location = new System.Drawing.Point(5, CNT_1MIN + 105);
-            acc_grp.Size = new System.Drawing.Size(165, CNT_1MIN);
+            acc_grp.Location = new System.Drawing.Point(5, 60 + 105);
+            acc_grp.Size = new System.Drawing.Size(165, 60);
             acc_grp.Text = "Access";
             this.splitContainer2.Panel1.Controls.Add(this.acc_grp);
 
@@ -1322,7 +1322,7 @@ namespace priroza
         public void Group_Root_Disp()
         {
             group_btn = new Button();
-            group_btn.Location = new System.Drawing.Point(10, CNT_1MIN);
+            group_btn.Location = new System.Drawing.Point(10, 60);
             group_btn.Size = new System.Drawing.Size(75, 23);
             group_btn.Text = "Group";
             this.splitContainer2.Panel1.Controls.Add(this.group_btn);
