@@ -85,8 +85,8 @@ namespace priroza
 		GroupBox cmd_grp, acc_grp;
 
 		// グラフ・CSV記録
-		int[] rate_cnt = { 1, CSV_10MIN, CNT_1MIN };        // グラフ記録間隔 (秒)
-		int[] csv_rate_cnt = { 0, 1, CSV_10MIN, CSV_30MIN, CNT_1MIN };    // CSV記録間隔 (分)
+		int[] rate_cnt = { 1, 10, CNT_1MIN };        // グラフ記録間隔 (秒)
+		int[] csv_rate_cnt = { 0, 1, CSV_10MIN, CSV_30MIN, 60 };    // CSV記録間隔 (分)
 		int interval_cnt = 0;
 		int csv_cnt = 0;
 		bool csv_w_flg = false;
