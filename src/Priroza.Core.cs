@@ -15,7 +15,7 @@ namespace priroza
 		public const int CSV_10MIN = 10;        // 10 minutes (CSV rate)
 		public const int CSV_30MIN = 30;
 		public const int CNT_1MIN = 60;         // timer ticks in one minute
-		public const int GROUP_SIZE = 100;      // button width
+		public const int BUTTON_WIDTH = 100;    // button width
 		public const int BASE_DISP_SIZE = 328;  // height of one controller's display block
 		public const int M_INFO_SIZE = 255;     // controller list capacity
 		#endregion 定数

@@ -507,7 +507,7 @@ namespace priroza
                 {
                     sr90_button[sr90_bcnt] = new Button();
                     sr90_button[sr90_bcnt].Location = new Point(cx, cy);
-                    sr90_button[sr90_bcnt].Size = new Size(GROUP_SIZE, 23);
+                    sr90_button[sr90_bcnt].Size = new Size(BUTTON_WIDTH, 23);
                     sr90_button[sr90_bcnt].Text = sr90_btn_info[i].md_str;
                     // int.Parse throws FormatException if the BTN_FONT_SIZE resource is not a
                     // whole number.
@@ -527,11 +527,11 @@ namespace priroza
                     sr90_button[sr90_bcnt].Click += new EventHandler(sr90_button_adr[i]);
 
 
-                    cx = cx + GROUP_SIZE + 1;
-                    // Each button moves cx right by GROUP_SIZE + 1, and the row wraps once cx
-                    // passes 10 * (GROUP_SIZE + 1). Starting at x = 0, the eleventh button still
+                    cx = cx + BUTTON_WIDTH + 1;
+                    // Each button moves cx right by BUTTON_WIDTH + 1, and the row wraps once cx
+                    // passes 10 * (BUTTON_WIDTH + 1). Starting at x = 0, the eleventh button still
                     // fits on the first row and the twelfth starts the second.
-                    if (cx > (GROUP_SIZE * 10) + 10)
+                    if (cx > (BUTTON_WIDTH * 10) + 10)
                     {
                         cx = x;
                         // Wrapping always sets the row to y + 28, never further down.

@@ -258,7 +258,7 @@ namespace priroza
 
                     sr23_button[j].Location = new Point(x, y);
 
-                    sr23_button[j].Size = new Size(GROUP_SIZE, 23);
+                    sr23_button[j].Size = new Size(BUTTON_WIDTH, 23);
 
                     sr23_button[j].Text = sr23_btn_info[i].md_str;
 
@@ -594,7 +594,7 @@ namespace priroza
 
                     sd24_button[j].Location = new Point(x, y);
 
-                    sd24_button[j].Size = new Size(GROUP_SIZE, 23);
+                    sd24_button[j].Size = new Size(BUTTON_WIDTH, 23);
 
                     sd24_button[j].Text = sd24_btn_info[i].md_str;
 

@@ -521,9 +521,9 @@ namespace priroza
                 {
                     mrh57_button[cnt] = new Button();
                     mrh57_button[cnt].Location = new Point(xx, yy);
-                    // Buttons are GROUP_SIZE wide with a 1-pixel gap. A row wraps once x passes
+                    // Buttons are BUTTON_WIDTH wide with a 1-pixel gap. A row wraps once x passes
                     // 1010.
-                    mrh57_button[cnt].Size = new Size(GROUP_SIZE, 23);
+                    mrh57_button[cnt].Size = new Size(BUTTON_WIDTH, 23);
                     mrh57_button[cnt].Text = mrh57_btn_info[ii].md_str;
                     mrh57_button[cnt].Font = new Font("MS UI Gothic", int.Parse(Properties.Resources.BTN_FONT_SIZE));
                     mrh57_button[cnt].TextAlign = ContentAlignment.MiddleCenter;
@@ -538,7 +538,7 @@ namespace priroza
                     // ii, not cnt, picks the handler, so hidden entries do not shift the handlers
                     // of the entries that follow.
                     mrh57_button[cnt].Click += new EventHandler(mf[ii]);
-                    xx = xx + GROUP_SIZE + 1;
+                    xx = xx + BUTTON_WIDTH + 1;
                     if (xx > 1010)
                     {
                         xx = x;
@@ -926,14 +926,14 @@ namespace priroza
                     {
                         sr80_button[cnt] = new Button();
                         sr80_button[cnt].Location = new Point(xx, yy);
-                        sr80_button[cnt].Size = new Size(GROUP_SIZE, 23);
+                        sr80_button[cnt].Size = new Size(BUTTON_WIDTH, 23);
                         sr80_button[cnt].Text = sr80_btn_info[ii].md_str;
                         sr80_button[cnt].Font = new Font("MS UI Gothic", int.Parse(Properties.Resources.BTN_FONT_SIZE));
                         sr80_button[cnt].TextAlign = ContentAlignment.MiddleCenter;
                         this.splitContainer2.Panel2.Controls.Add(sr80_button[cnt]);
                         // xx is advanced before the wrap test, the same as in the MRH57 layout.
                         // The next button goes on the following row once x passes 1010.
-                        xx = xx + GROUP_SIZE + 1;
+                        xx = xx + BUTTON_WIDTH + 1;
                         if ((m_acc_lock & 1) == 1)
                         {
                             this.sr80_button[cnt].Enabled = false;
@@ -953,12 +953,12 @@ namespace priroza
                     {
                         sr80_button[cnt] = new Button();
                         sr80_button[cnt].Location = new Point(xx, yy);
-                        sr80_button[cnt].Size = new Size(GROUP_SIZE, 23);
+                        sr80_button[cnt].Size = new Size(BUTTON_WIDTH, 23);
                         sr80_button[cnt].Text = sr80_btn_info[ii].md_str;
                         sr80_button[cnt].Font = new Font("MS UI Gothic", int.Parse(Properties.Resources.BTN_FONT_SIZE));
                         sr80_button[cnt].TextAlign = ContentAlignment.MiddleCenter;
                         this.splitContainer2.Panel2.Controls.Add(sr80_button[cnt]);
-                        xx = xx + GROUP_SIZE + 1;
+                        xx = xx + BUTTON_WIDTH + 1;
                         if ((m_acc_lock & 1) == 1)
                         {
                             this.sr80_button[cnt].Enabled = false;

@@ -38,7 +38,7 @@ namespace priroza
         /// <summary>
         /// The buttons of one row (MR33_Button, MRM57_Button, FP93_Button, FP30_Button), as SR23_Button places them: one for
         /// each entry whose op_inf is 0 or shares a bit with the selected controller's options,
-        /// with the handler at the entry's position, GROUP_SIZE wide, 101 apart, wrapping past x
+        /// with the handler at the entry's position, BUTTON_WIDTH wide, 101 apart, wrapping past x
         /// 1010, disabled under the access lock (bit 0 of m_acc_lock).
         /// </summary>
         private Button[] button_row(sd16a_btn_tbl[] info, msg_func[] botton_msg, int x, int y)
@@ -64,7 +64,7 @@ namespace priroza
 
                     button[j].Location = new Point(x, y);
 
-                    button[j].Size = new Size(GROUP_SIZE, 23);
+                    button[j].Size = new Size(BUTTON_WIDTH, 23);
 
                     button[j].Text = info[i].md_str;
 

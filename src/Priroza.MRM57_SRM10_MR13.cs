@@ -218,7 +218,7 @@ namespace priroza
                 {
                     srm10_button[num] = new System.Windows.Forms.Button();
                     srm10_button[num].Location = new Point(btn_x, btn_y);
-                    srm10_button[num].Size = new Size(GROUP_SIZE, 23);
+                    srm10_button[num].Size = new Size(BUTTON_WIDTH, 23);
                     srm10_button[num].Text = srm10_btn_info[b_c].md_str;
                     // BTN_FONT_SIZE is a resource string parsed as an integer. int.Parse throws if
                     // it is not a whole number.
@@ -236,12 +236,12 @@ namespace priroza
                     // ev_func is indexed by b_c (table position), so a hidden entry does not shift
                     // the handlers of the entries after it.
                     srm10_button[num].Click += new System.EventHandler(ev_func[b_c]);
-                    btn_x += (GROUP_SIZE + 1);
-                    // Wrap rule: each button moves right by GROUP_SIZE + 1. Once btn_x passes
-                    // GROUP_SIZE*10 + 10, the next button starts back at x, 28 pixels lower. For
-                    // example, with GROUP_SIZE 80 and x 0, the limit is 810 and buttons step by
+                    btn_x += (BUTTON_WIDTH + 1);
+                    // Wrap rule: each button moves right by BUTTON_WIDTH + 1. Once btn_x passes
+                    // BUTTON_WIDTH*10 + 10, the next button starts back at x, 28 pixels lower. For
+                    // example, with BUTTON_WIDTH 80 and x 0, the limit is 810 and buttons step by
                     // 81, so the 11th button moves to the second row.
-                    if (btn_x > (GROUP_SIZE * 10) + 10)
+                    if (btn_x > (BUTTON_WIDTH * 10) + 10)
                     {
                         btn_x = x;
                         // The row is set to y + 28 rather than incremented, so every wrap lands on
@@ -713,7 +713,7 @@ namespace priroza
                 {
                     mr13_button[num] = new System.Windows.Forms.Button();
                     mr13_button[num].Location = new Point(btn_x, btn_y);
-                    mr13_button[num].Size = new Size(GROUP_SIZE, 23);
+                    mr13_button[num].Size = new Size(BUTTON_WIDTH, 23);
                     mr13_button[num].Text = mr13_btn_info[b_c].md_str;
                     mr13_button[num].Font = new System.Drawing.Font("MS UI Gothic",
                         int.Parse(
@@ -727,10 +727,10 @@ namespace priroza
                     // Indexed by table position b_c, so skipped entries do not shift the handlers
                     // after them.
                     mr13_button[num].Click += new System.EventHandler(ev_func[b_c]);
-                    btn_x += (GROUP_SIZE + 1);
-                    // Same two-row wrap as SRM10_Button: step GROUP_SIZE + 1, limit GROUP_SIZE*10
-                    // + 10, second row at y + 28.
-                    if (btn_x > (GROUP_SIZE * 10) + 10)
+                    btn_x += (BUTTON_WIDTH + 1);
+                    // Same two-row wrap as SRM10_Button: step BUTTON_WIDTH + 1, limit
+                    // BUTTON_WIDTH*10 + 10, second row at y + 28.
+                    if (btn_x > (BUTTON_WIDTH * 10) + 10)
                     {
                         btn_x = x;
                         btn_y = y + 28;

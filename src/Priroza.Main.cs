@@ -285,7 +285,7 @@ namespace priroza
 			if( type == "SR23" || type == "SD16A" || type == "FP30" || type == "SRP30" ) {
 				Button def_btn = new Button();
 				def_btn.Location = new System.Drawing.Point( x, y + 56 );
-				def_btn.Size = new System.Drawing.Size( GROUP_SIZE, 23 );
+				def_btn.Size = new System.Drawing.Size( BUTTON_WIDTH, 23 );
 				def_btn.Text = Properties.Resources.BTN_DEFAULT_SET;
 				def_btn.Enabled = (m_acc_lock & 0x01) == 0;
 				def_btn.Click += delegate {
@@ -296,7 +296,7 @@ namespace priroza
 				this.splitContainer2.Panel2.Controls.Add( def_btn );
 			}
 			footer_text = new Label();
-			footer_text.Location = new System.Drawing.Point( x + GROUP_SIZE + 10, y + 60 );
+			footer_text.Location = new System.Drawing.Point( x + BUTTON_WIDTH + 10, y + 60 );
 			footer_text.AutoSize = true;
 			this.splitContainer2.Panel2.Controls.Add( footer_text );
 		}

@@ -282,7 +282,7 @@ namespace priroza {
 			for ( int i = 0; i < mdm57_btn_info.Count(); i++) {
 				mdm57_button[k] = new System.Windows.Forms.Button();
 				mdm57_button[k].Location = new Point(bt_x, bt_y);
-				mdm57_button[k].Size = new System.Drawing.Size(GROUP_SIZE, 23);
+				mdm57_button[k].Size = new System.Drawing.Size(BUTTON_WIDTH, 23);
 				mdm57_button[k].Text = mdm57_btn_info[i].md_str;
 				mdm57_button[k].Font=new System.Drawing.Font("MS UI Gothic", int.Parse(priroza.Properties.Resources.BTN_FONT_SIZE));
 				mdm57_button[k].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -489,7 +489,7 @@ namespace priroza {
 			
 				fp23_button[k] = new System.Windows.Forms.Button();
 				fp23_button[k].Location = new Point(bt_x, bt_y);
-				fp23_button[k].Size = new System.Drawing.Size(GROUP_SIZE, 23);
+				fp23_button[k].Size = new System.Drawing.Size(BUTTON_WIDTH, 23);
 				fp23_button[k].Text = fp23_btn_info[i].md_str;
 				fp23_button[k].Font=new System.Drawing.Font("MS UI Gothic", int.Parse(priroza.Properties.Resources.BTN_FONT_SIZE));
 				fp23_button[k].TextAlign = System.Drawing.ContentAlignment.MiddleCenter;

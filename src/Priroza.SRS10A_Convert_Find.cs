@@ -71,7 +71,7 @@ namespace priroza
                 {
                     this.srs10a_button[num] = new Button();
                     this.srs10a_button[num].Location = new Point(x_s, y_s);
-                    this.srs10a_button[num].Size = new Size(GROUP_SIZE, 23);
+                    this.srs10a_button[num].Size = new Size(BUTTON_WIDTH, 23);
                     this.srs10a_button[num].Text = this.srs10a_btn_info[i].md_str;
                     this.srs10a_button[num].Font = new Font("MS UI Gothic", int.Parse(Properties.Resources.BTN_FONT_SIZE));
 

@@ -73,7 +73,7 @@ namespace priroza
 				if( (sd16a_btn_info[i].op_inf == 0) || ((sd16a_btn_info[i].op_inf & op_iflg) != 0) ) {
 					sd16a_button[ent] = new System.Windows.Forms.Button();
 					sd16a_button[ent].Location = new System.Drawing.Point( buf_x , buf_y );
-					sd16a_button[ent].Size = new Size( Priroza.GROUP_SIZE, 23 );
+					sd16a_button[ent].Size = new Size( Priroza.BUTTON_WIDTH, 23 );
 					sd16a_button[ent].Text = sd16a_btn_info[i].md_str;
 					// int.Parse throws if the BTN_FONT_SIZE resource is not a plain integer.
 					sd16a_button[ent].Font = new Font( "MS UI Gothic", int.Parse( priroza.Properties.Resources.BTN_FONT_SIZE ) );
@@ -87,7 +87,7 @@ namespace priroza
 						sd16a_button[ent].Enabled = false;
 					}
 					sd16a_button[ent].Click += new System.EventHandler( click_func[i] );
-					buf_x = buf_x + Priroza.GROUP_SIZE + 1;
+					buf_x = buf_x + Priroza.BUTTON_WIDTH + 1;
 
 					// Past x 1010 the next button goes back to the start column on row y + 28,
 					// leaving 5 pixels under the 23-pixel button.
