@@ -50,7 +50,7 @@ namespace priroza
                                 // Each buffer holds 241 points, indices 0 to 240. Until
                                 // m_graph_cnt reaches 241, the new value goes at the next free
                                 // index.
-                                if (m_machine_type.m_info[ii].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[ii].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[ii].m_graph_time[m_machine_type[ii].m_graph_cnt] = now_ts;
                                 }
@@ -61,14 +61,14 @@ namespace priroza
                                     // goes in the last slot, 240.
                                     int i;
 
-                                    for (i = 0; i < 240; i++)
+                                    for (i = 0; i < Brivaria_type.GRAPH_SIZE - 1; i++)
                                     {
                                         m_machine_type[ii].m_graph_time[i] = m_machine_type[ii].m_graph_time[i + 1];
                                     }
-                                    m_machine_type[ii].m_graph_time[240] = now_ts;
+                                    m_machine_type[ii].m_graph_time[Brivaria_type.GRAPH_SIZE - 1] = now_ts;
                                 }
 
-                                if (m_machine_type.m_info[ii].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[ii].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     // This is written at the same m_graph_cnt index as the
                                     // timestamp above, so PV[n] and time[n] belong together.
@@ -78,17 +78,17 @@ namespace priroza
                                 {
                                     int i;
 
-                                    for (i = 0; i < 240; i++)
+                                    for (i = 0; i < Brivaria_type.GRAPH_SIZE - 1; i++)
                                     {
                                         m_machine_type[ii].m_graph_pv[i] = m_machine_type[ii].m_graph_pv[i + 1];
                                     }
-                                    m_machine_type[ii].m_graph_pv[240] = m_machine_type[ii].m_monitor_com[j].data;
+                                    m_machine_type[ii].m_graph_pv[Brivaria_type.GRAPH_SIZE - 1] = m_machine_type[ii].m_monitor_com[j].data;
                                 }
                             }
 
                             if (m_machine_type[ii].m_monitor_com[j].graph_flg == 2)
                             {
-                                if (m_machine_type.m_info[ii].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[ii].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[ii].m_graph_sv[m_machine_type[ii].m_graph_cnt] = m_machine_type[ii].m_monitor_com[j].data;
                                 }
@@ -96,16 +96,16 @@ namespace priroza
                                 {
                                     int i;
 
-                                    for (i = 0; i < 240; i++)
+                                    for (i = 0; i < Brivaria_type.GRAPH_SIZE - 1; i++)
                                     {
                                         m_machine_type[ii].m_graph_sv[i] = m_machine_type[ii].m_graph_sv[i + 1];
                                     }
-                                    m_machine_type[ii].m_graph_sv[240] = m_machine_type[ii].m_monitor_com[j].data;
+                                    m_machine_type[ii].m_graph_sv[Brivaria_type.GRAPH_SIZE - 1] = m_machine_type[ii].m_monitor_com[j].data;
                                 }
                             }
                             if (m_machine_type[ii].m_monitor_com[j].graph_flg == 3)
                             {
-                                if (m_machine_type.m_info[ii].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[ii].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     // The output, pattern and step buffers hold short values, so
                                     // the monitored data is narrowed by the cast here.
@@ -115,16 +115,16 @@ namespace priroza
                                 {
                                     int i;
 
-                                    for (i = 0; i < 240; i++)
+                                    for (i = 0; i < Brivaria_type.GRAPH_SIZE - 1; i++)
                                     {
                                         m_machine_type[ii].m_graph_out1[i] = m_machine_type[ii].m_graph_out1[i + 1];
                                     }
-                                    m_machine_type[ii].m_graph_out1[240] = (short)m_machine_type[ii].m_monitor_com[j].data;
+                                    m_machine_type[ii].m_graph_out1[Brivaria_type.GRAPH_SIZE - 1] = (short)m_machine_type[ii].m_monitor_com[j].data;
                                 }
                             }
                             if (m_machine_type[ii].m_monitor_com[j].graph_flg == 4)
                             {
-                                if (m_machine_type.m_info[ii].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[ii].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[ii].m_graph_out2[m_machine_type[ii].m_graph_cnt] = (short)m_machine_type[ii].m_monitor_com[j].data;
                                 }
@@ -132,16 +132,16 @@ namespace priroza
                                 {
                                     int i;
 
-                                    for (i = 0; i < 240; i++)
+                                    for (i = 0; i < Brivaria_type.GRAPH_SIZE - 1; i++)
                                     {
                                         m_machine_type[ii].m_graph_out2[i] = m_machine_type[ii].m_graph_out2[i + 1];
                                     }
-                                    m_machine_type[ii].m_graph_out2[240] = (short)m_machine_type[ii].m_monitor_com[j].data;
+                                    m_machine_type[ii].m_graph_out2[Brivaria_type.GRAPH_SIZE - 1] = (short)m_machine_type[ii].m_monitor_com[j].data;
                                 }
                             }
                             if (m_machine_type[ii].m_monitor_com[j].graph_flg == 6)
                             {
-                                if (m_machine_type.m_info[ii].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[ii].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[ii].m_graph_ptn[m_machine_type[ii].m_graph_cnt] = (short)m_machine_type[ii].m_monitor_com[j].data;
                                 }
@@ -149,16 +149,16 @@ namespace priroza
                                 {
                                     int i;
 
-                                    for (i = 0; i < 240; i++)
+                                    for (i = 0; i < Brivaria_type.GRAPH_SIZE - 1; i++)
                                     {
                                         m_machine_type[ii].m_graph_ptn[i] = m_machine_type[ii].m_graph_ptn[i + 1];
                                     }
-                                    m_machine_type[ii].m_graph_ptn[240] = (short)m_machine_type[ii].m_monitor_com[j].data;
+                                    m_machine_type[ii].m_graph_ptn[Brivaria_type.GRAPH_SIZE - 1] = (short)m_machine_type[ii].m_monitor_com[j].data;
                                 }
                             }
                             if (m_machine_type[ii].m_monitor_com[j].graph_flg == 7)
                             {
-                                if (m_machine_type.m_info[ii].m_graph_cnt < 241)
+                                if (m_machine_type.m_info[ii].m_graph_cnt < Brivaria_type.GRAPH_SIZE)
                                 {
                                     m_machine_type[ii].m_graph_step[m_machine_type[ii].m_graph_cnt] = (short)m_machine_type[ii].m_monitor_com[j].data;
                                 }
@@ -166,11 +166,11 @@ namespace priroza
                                 {
                                     int i;
 
-                                    for (i = 0; i < 240; i++)
+                                    for (i = 0; i < Brivaria_type.GRAPH_SIZE - 1; i++)
                                     {
                                         m_machine_type[ii].m_graph_step[i] = m_machine_type[ii].m_graph_step[i + 1];
                                     }
-                                    m_machine_type[ii].m_graph_step[240] = (short)m_machine_type[ii].m_monitor_com[j].data;
+                                    m_machine_type[ii].m_graph_step[Brivaria_type.GRAPH_SIZE - 1] = (short)m_machine_type[ii].m_monitor_com[j].data;
                                 }
                             }
                         }
@@ -179,9 +179,9 @@ namespace priroza
                         m_machine_type.m_info[ii].m_graph_cnt++;
                         // The counter is held at 241. It never exceeds the buffer length, and from
                         // then on every sample takes the scrolling path.
-                        if (m_machine_type.m_info[ii].m_graph_cnt >= 241)
+                        if (m_machine_type.m_info[ii].m_graph_cnt >= Brivaria_type.GRAPH_SIZE)
                         {
-                            m_machine_type.m_info[ii].m_graph_cnt = 241;
+                            m_machine_type.m_info[ii].m_graph_cnt = Brivaria_type.GRAPH_SIZE;
                         }
 
                         // The chart is redrawn only while a node under the NODE_DRATELIO parent is
