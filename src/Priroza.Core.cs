@@ -72,8 +72,8 @@ namespace priroza
 		Label[] s_lbl;
 		Label[,] s_onof = new Label[DISP_MAX, 10];
 		Label[] pv_lbl;
-		Label[,] vol_lbl = new Label[DISP_MAX, 8];
-		Label[,] unit_lbl = new Label[DISP_MAX, 8];
+		Label[,] vol_lbl = new Label[DISP_MAX, Brivaria_type.MONITER_SIZE];
+		Label[,] unit_lbl = new Label[DISP_MAX, Brivaria_type.MONITER_SIZE];
 		Label[] name_lbl;
 		MouseEventHandler[] m_call_back = new MouseEventHandler[DISP_MAX];
 		int m_disp_cnt = 0;             // 表示中の台数 (一台表示 1、グループ表示 1～6)

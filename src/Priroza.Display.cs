@@ -95,7 +95,7 @@ namespace priroza
             chart1.Legends["PV"].BackColor = System.Drawing.SystemColors.Control;
 
             //ﾁｬｰﾄ凡例SV
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Brivaria_type.MONITER_SIZE; i++)
             {
                 // An SV legend is added at most once, when any of the 8 monitor entries has graph
                 // flag 2. The break stops a second Add of the same legend name.
@@ -108,7 +108,7 @@ namespace priroza
             }
 
             //ﾁｬｰﾄ凡例OUT1
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Brivaria_type.MONITER_SIZE; i++)
             {
                 // An OUT1 legend is added at most once, when any monitor entry has graph flag 3.
                 if (m_machine_type[inx].m_monitor_com[i].graph_flg == 3)
@@ -120,7 +120,7 @@ namespace priroza
             }
 
             //ﾁｬｰﾄ凡例OUT2
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Brivaria_type.MONITER_SIZE; i++)
             {
                 if (m_machine_type[inx].m_monitor_com[i].graph_flg == 4)
                 {
@@ -245,7 +245,7 @@ namespace priroza
             table.Columns.Add("Time", System.Type.GetType("System.String"));
             table.Columns.Add("PV(C)", System.Type.GetType("System.Single"));
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Brivaria_type.MONITER_SIZE; i++)
             {
                 if (m_machine_type[m_sel_index].m_monitor_com[i].graph_flg == 2)
                 {
@@ -255,7 +255,7 @@ namespace priroza
                 }
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Brivaria_type.MONITER_SIZE; i++)
             {
                 if (m_machine_type[m_sel_index].m_monitor_com[i].graph_flg == 3)
                 {
@@ -265,7 +265,7 @@ namespace priroza
                 }
             }
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Brivaria_type.MONITER_SIZE; i++)
             {
                 if (m_machine_type[m_sel_index].m_monitor_com[i].graph_flg == 4)
                 {
@@ -703,12 +703,12 @@ namespace priroza
             // y is the running vertical position in the pvsv panel. Every row that is drawn moves
             // it down, and rows that are skipped do not.
             int y = 10;
-            pv_lbl = new System.Windows.Forms.Label[8];
+            pv_lbl = new System.Windows.Forms.Label[Brivaria_type.MONITER_SIZE];
 
             machineInfo_Ini.SetFileName("Machine_info.ini");
             type = m_machine_type.TypeNameGet(m_machine_type[inx].m_type_name);
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < Brivaria_type.MONITER_SIZE; i++)
             {
                 // The ini sections are named by index with an "a" suffix. The first missing
                 // section stops all later rows.

@@ -41,7 +41,7 @@ namespace priroza
                         // Each machine has eight monitor slots. graph_flg says which rolling
                         // buffer a slot feeds: 1 is PV, 2 SV, 3 OUT1, 4 OUT2, 6 pattern, 7 step.
                         // Any other value is not graphed.
-                        for (j = 0; j < 8; j++)
+                        for (j = 0; j < Brivaria_type.MONITER_SIZE; j++)
                         {
                             // The time buffer advances only in the graph_flg 1 branch. A machine
                             // with no slot marked 1 gets values but no new timestamps.

@@ -94,7 +94,7 @@ namespace priroza
 				w.m_status_com[i].com_adress = f[1];
 				w.m_status_com[i].mask = int.Parse( f[2] );
 			}
-			for( int i = 0;i < 8;i++ ) {
+			for( int i = 0;i < Brivaria_type.MONITER_SIZE;i++ ) {
 				string[] f = machineInfo_Ini.GetIniString( type, i + "a", "" ).Split( ',' );
 				if( f.Length < 6 ) break;
 				w.m_monitor_com[i].com_adress = f[1];
@@ -176,7 +176,7 @@ namespace priroza
 				title_lbl[d] = new Label();
 				graph_btn[d] = new Button();
 				for( int i = 0;i < 10;i++ ) s_onof[d, i] = new Label();
-				for( int i = 0;i < 8;i++ ) {
+				for( int i = 0;i < Brivaria_type.MONITER_SIZE;i++ ) {
 					vol_lbl[d, i] = new Label();
 					unit_lbl[d, i] = new Label();
 				}
@@ -362,7 +362,7 @@ namespace priroza
 				if( m_disp_inx[d] != inx ) {
 					continue;
 				}
-				for( int i = 0;i < 8;i++ ) {
+				for( int i = 0;i < Brivaria_type.MONITER_SIZE;i++ ) {
 					if( vol_lbl[d, i].Parent == null ) continue;
 					if( m_machine_type[inx].err_flg != 0 ) vol_lbl[d, i].Text = Properties.Resources.MSG_ERR;
 					else disp_str_set( 0, inx, d, i );
