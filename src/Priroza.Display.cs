@@ -417,7 +417,7 @@ namespace priroza
             int x = 10;
             int y = 55;
             //ｺﾝﾄﾛｰﾗ描画場所を決める
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < group_info.GROUP_MAX; i++)
             {
                 // A value of -1 marks an empty slot, and nothing is drawn for it.
                 if (m_gourp_brivaria[inx].m_controller[i] != -1)
@@ -444,7 +444,7 @@ namespace priroza
 
             //２台目以降は、代表コントローラに選択枠をつける
             //代表はﾘｽﾄの最初に見つかったｺﾝﾄﾛｰﾗ
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < group_info.GROUP_MAX; i++)
             {
                 // The first filled slot becomes the selected controller and gets the selection
                 // highlight. If every slot is -1, m_sel_index keeps the value left from the
