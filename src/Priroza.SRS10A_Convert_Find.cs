@@ -1396,7 +1396,7 @@ namespace priroza
             // This expects a node to be selected in the tree.
             this.footer_Disp(this.treeMachineView.SelectedNode.Index);
 
-            //Gparh表示
+            //Graph表示
             if (m_machine_type[m_sel_index].m_type_name != "MDM57")
             {
                 Graph_Disp(x_point, y_point, inx);
