@@ -1558,9 +1558,9 @@ namespace priroza
             str_ptn = 1;
 
             STEP_MAX = (Int16)(ptn_cnt * (STEP_INI_MAX / PTN_INI_MAX));
-            Int16 sets = 0;
-            // Only newly added patterns are initialised. The steps from the sum of their end steps
-            // up to STEP_MAX are reset, and existing patterns keep their data.
+            Int16 sets = get_step_index(old_cnt);
+            // Only newly added patterns are initialised. The steps from the end of all patterns'
+            // steps up to STEP_MAX are reset, and existing patterns keep their data.
             if (old_cnt < ptn_cnt)
             {
                 for (Int16 i = old_cnt; i < ptn_cnt; i++)
@@ -1577,7 +1577,7 @@ namespace priroza
 
             // Trims end steps so the total stays under the budget. For example, with STEP_MAX 60
             // and end steps 30, 25, 10, the third becomes 60 − 55 = 5. A pattern that is trimmed
-            // does not add to total.
+            // fills the budget, so the patterns after it get 0.
             Int16 total = 0;
             for (int i = 0; i < ptn_cnt; i++)
             {
@@ -1588,6 +1588,7 @@ namespace priroza
                 else
                 {
                     end_step[i] = (Int16)(STEP_MAX - total);
+                    total += end_step[i];
                 }
             }
 
