@@ -409,10 +409,11 @@ namespace priroza
 				288, 260
 			};
 
-			for( int i = 0;i > rw_adr_tbl.Length;i++ ) {
-				if( adr > rw_adr_tbl[inx] ) {
-					s_adr = rw_adr_tbl[inx];
-					inx = (short)(s_adr - adr);
+			for( int i = 0;i < rw_adr_tbl.Length;i++ ) {
+				if( adr > rw_adr_tbl[i] ) {
+					s_adr = rw_adr_tbl[i];
+					inx = (short)(adr - s_adr);
+					break;
 				}
 			}
 		}
