@@ -687,8 +687,8 @@ namespace priroza
 			{
 				return true;
 			}
-			// 469762048 is 0x1C000000, so register 1537 gets 30 only when op bits 26..28 are all
-			// clear.
+			// 469762048 is 0x1C000000, covering bits 26..28. A clear field writes 30 to 1537, and
+			// 0x0C000000 writes 3. Other values leave 1537 untouched.
 			if ((this.op & 469762048u) == 0u)
 			{
 				if (Write_data(1537, 30, true, false, false, 1u) != 0u)
@@ -696,7 +696,7 @@ namespace priroza
 					return true;
 				}
 			}
-			else if ((this.op & 469762048u) == 3221225472u && Write_data(1537, 3, true, false, false, 1u) != 0u)
+			else if ((this.op & 469762048u) == 201326592u && Write_data(1537, 3, true, false, false, 1u) != 0u)
 			{
 				return true;
 			}
