@@ -157,7 +157,7 @@ namespace priroza
 			// data must carry graph arrays of at least GRAPH_SIZE elements, or the copy throws.
 			for( int i=0; i<GRAPH_SIZE; i++ )
 			{
-				if( m_info[cnt].m_graph_time[i] != null )
+				if( data.m_graph_time[i] != null )
 				{
 					m_info[cnt].m_graph_time[i] = (string)data.m_graph_time[i].Clone();
 				}
@@ -658,7 +658,7 @@ namespace priroza
 				{
 					if( m_info[index].m_status_com == null ) break;
 
-					if( m_info[index].m_status_com[j].com_adress != null )
+					if( value.m_status_com[j].com_adress != null )
 						m_info[index].m_status_com[j].com_adress = (string)value.m_status_com[j].com_adress.Clone();
 
 					m_info[index].m_status_com[j].data = value.m_status_com[j].data;
@@ -685,7 +685,7 @@ namespace priroza
 				{
 					if( m_info[index].m_monitor_com == null ) break;
 
-					if( m_info[index].m_monitor_com[j].com_adress != null )
+					if( value.m_monitor_com[j].com_adress != null )
 						m_info[index].m_monitor_com[j].com_adress = (string)value.m_monitor_com[j].com_adress.Clone();
 
 					m_info[index].m_monitor_com[j].graph_flg = value.m_monitor_com[j].graph_flg;
@@ -698,7 +698,7 @@ namespace priroza
 
 				for( int j=0; j<GRAPH_SIZE; j++ )
 				{
-					if( m_info[index].m_graph_time[j] != null )
+					if( value.m_graph_time[j] != null )
 					{
 						m_info[index].m_graph_time[j] = (string)value.m_graph_time[j].Clone();
 					}
