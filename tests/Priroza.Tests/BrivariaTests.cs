@@ -26,6 +26,27 @@ namespace priroza.Tests
 			Assert.False( list[0].m_moni_flg );
 		}
 
+		/// <summary>Add and the indexer keep the addresses and graph times that a record carries.</summary>
+		[Fact]
+		public void AddAndSetCopyAddressesAndGraphTimes()
+		{
+			var list = new Brivaria_type( 2 );
+			var w = Rec( "SR23", 1 );
+			w.m_graph_time[0] = "10:00:00";
+			list.Add( w );
+			Assert.Equal( "10:00:00", list[0].m_graph_time[0] );
+			w = Rec( "FP23", 2 );
+			w.m_status_com[0].com_adress = "288";
+			w.m_monitor_com[0].com_adress = "256";
+			w.m_graph_time[1] = "10:00:01";
+			list[1] = w;
+			Assert.Equal( "288", list[1].m_status_com[0].com_adress );
+			Assert.Equal( "256", list[1].m_monitor_com[0].com_adress );
+			Assert.Equal( "10:00:01", list[1].m_graph_time[1] );
+			list[0] = Rec( "SD24", 3 );
+			Assert.Equal( "SD24", list[0].m_type_name );
+		}
+
 		[Fact]
 		public void RemoveShiftsLaterRecordsDownAndRejectsBadIndex()
 		{

@@ -66,16 +66,23 @@ namespace priroza.Tests
 			finally { App.Close( main ); }
 		}
 
-		/// <summary>Default set writes the family's default values (SR23: 1 to 390, the first event's mode).</summary>
+		/// <summary>
+		/// Default set writes the family's default values (SR23: 1 to 390, the first event's mode,
+		/// and 3 to 1537 for output 1 of option field 0x0C000000).
+		/// </summary>
 		[Fact]
 		public void DefaultSetWritesTheFamilyDefaults()
 		{
 			var main = App.Open();
 			try {
 				App.Select( main, 2 );
+				var w = main.m_machine_type[2];
+				w.m_op_flg |= 0x0C000000;
+				main.m_machine_type[2] = w;
 				Ui.Run( () => Ui.Call( main, "default_set", "SR23" ) );
 				Assert.Equal( 1, App.Reg( main, 3, 390 ) );
 				Assert.Equal( 1, App.Reg( main, 3, 1280 ) & 0xff );
+				Assert.Equal( 3, App.Reg( main, 3, 1537 ) );
 			}
 			finally { App.Close( main ); }
 		}
@@ -174,6 +181,40 @@ namespace priroza.Tests
 				Assert.Equal( 123, kept );
 			}
 			finally { App.Close( main ); }
+		}
+
+		/// <summary>
+		/// FP23_PROG on a 2-in/2-out unit (Modbus RTU: the other channel is the next address): more
+		/// patterns keep the steps already set, and fewer trim the end steps to the step budget
+		/// (3 patterns, 60 steps).
+		/// </summary>
+		[Fact]
+		public void Fp23PatternCountKeepsStepsWithinTheBudget()
+		{
+			var main = App.Open( "protocol=1" );
+			try {
+				App.SetReg( main, 5, 96, 5 );
+				App.SetReg( main, 5, 2384, 300 );
+				int kept = -1, total = -1;
+				Press( main, 4, "PROG", f => {
+					var cmb = Ui.Get<ComboBox>( f, "cmb_ptncnt" );
+					Action<short> count = n => { cmb.SelectedValue = n; Ui.Call( f, "cmb_ptncnt_SelectionChangeCommitted", cmb, EventArgs.Empty ); };
+					count( 2 );
+					kept = Ui.Get<int[]>( f, "step_sv" )[0];
+					count( 4 );
+					var end = Ui.Get<short[]>( f, "end_step" );
+					end[0] = 30; end[1] = 40; end[2] = 5; end[3] = 5;
+					count( 3 );
+					total = end[0] + end[1] + end[2];
+					f.Close();
+				} );
+				Assert.Equal( 300, kept );
+				Assert.Equal( 60, total );
+			}
+			finally {
+				App.SetReg( main, 5, 96, 0 );
+				App.Close( main );
+			}
 		}
 
 		/// <summary>MR13/MR33_PROG write a step SV and time ("5:3" is 05:30) typed into MR33_Pattern and left with Tab.</summary>
